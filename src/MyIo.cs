@@ -1,0 +1,1106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Diagnostics;
+
+
+namespace MelvaZo
+{
+
+    /// <summary>
+    /// Helper for the file list: delete, move, copy and paste through the clipboard, batch rename,
+    /// create folders, save images and open files. Errors are mostly collected into a list and
+    /// shown once at the end.
+    /// </summary>
+    class MyIo
+    {
+
+
+        /// <summary>
+        /// Read only by ReName; when true the path of each renamed entry is looked up from its
+        /// parent instead of using the current folder.
+        /// </summary>
+        public bool ShowChildYn = false;
+
+        /// <summary>
+        /// 删除grid中选择的文件
+        /// </summary>
+        /// <param name="exGrid1"></param>
+        /// <param name="mft"></param>
+        /// <param name="FileList">文件列表,是用于判断是否是目录</param>
+        /// <param name="ShowChildYn">是否显示了子孙目录,是则不能删除目录</param>
+        /// <param name="ToRecyclerYn">删除到回收站</param>
+        public void DeleteFile(exGrid.exGrid exGrid1, MftFileInfoClass mft, List<MyFileInfoClass> FileList, bool ShowChildYn, bool ToRecyclerYn = true)
+        {
+            // Counts only whole-row selections; cells selected without their row do not count, so
+            // nothing is deleted then.
+            int ch = exGrid1.SelectedRows.Count;
+            if (ch > 0)
+            {
+                bool AllYn = false;
+                if (Dialog_YN("将要删除 " + ch + " 个文件或文件夹,是否要继续?", ref AllYn, false))
+                {
+
+                    List<string> errFile = new List<string>();
+
+                    foreach (DataGridViewRow dr in exGrid1.SelectedRows)
+                    {
+                        string FullPath = dr.Cells["Col_FullPath"].Value.ToString();
+                        // Relies on grid row index matching the position in FileList; if the two
+                        // lists differ in order or length the wrong entry, or an out-of-range
+                        // index, is used.
+                        MyFileInfoClass fln = FileList[dr.Index];
+                        //是目录或文件?
+
+                        try
+                        {
+                            //如果是文件
+                            if (!fln.DirYn && File.Exists(FullPath))
+                            {
+                                // The recycle path shows only error dialogs; the permanent path
+                                // throws straight into the catch below.
+                                if (ToRecyclerYn)
+                                {
+                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+
+                                }
+                                else
+                                {
+                                    File.Delete(FullPath);
+                                }
+
+                            }
+                            else
+                            {
+                                // Reached for a directory and also for a file that no longer
+                                // exists; in the latter case neither exists check passes and the
+                                // row is skipped silently.
+                                if (Directory.Exists(FullPath))
+                                {
+
+                                    // With child folders shown, rows from many folders are mixed,
+                                    // so directories are refused and recorded as errors rather
+                                    // than deleted.
+                                    if (ShowChildYn)
+                                    {
+                                        errFile.Add("选择显示子文件夹时不能删除目录!目录名称:" + FullPath);
+                                    }
+                                    else
+                                    {
+                                        //如果是目录
+                                        FullPath = FullPath.EndsWith("\\") ? FullPath : FullPath + "\\";
+                                        if (ToRecyclerYn)
+                                        {
+                                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                                        }
+                                        else
+                                        {
+                                            // Recursive delete; the whole tree is removed with no
+                                            // recycle bin.
+                                            Directory.Delete(FullPath, true);
+                                        }
+
+                                    }
+                                }
+
+                            }
+
+                        }
+                        catch (System.Exception ex)
+                        {
+                            string s = "删除 " + FullPath + " 发生错误:" + ex.Message;
+                            errFile.Add(s);
+                        }
+                    }
+                    // Runs even when errFile is empty; the empty case is left to ShowErrForm.
+                    CommClass.ShowErrForm(errFile);
+
+                }
+            }
+            else
+            {
+                MessageBox.Show("请选择要删除的文件(选择整行)!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// 删除目录下的所有文件
+        /// </summary>
+        /// <param name="thePath"></param>
+        /// <param name="ToRecyclerYn"></param>
+        /// <returns></returns>
+        public bool DeleteDir(string thePath, bool ToRecyclerYn = true)
+        {
+            // Stays false if the folder does not exist, so a missing path reads as a failure.
+            bool b = false;
+            if (Directory.Exists(thePath))
+            {
+                try
+                {
+
+                    if (ToRecyclerYn)
+                    {
+                        Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(thePath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+
+                    }
+                    else
+                    {
+                        Directory.Delete(thePath, true);
+                    }
+                    b = true;
+
+                }
+                catch (System.Exception ex)
+                {
+                    MessageBox.Show("删除目录:" + thePath + " 时发生错误:" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+
+            return b;
+
+        }
+        /// <summary>
+        /// Each name in dirs is appended to thePath, so a name with backslashes creates nested
+        /// folders in one call.
+        /// </summary>
+        public void CreateDirs(string[] dirs, string thePath)
+        {
+            thePath = thePath.EndsWith("\\") ? thePath : thePath + "\\";
+
+            List<string> errDir = new List<string>();
+
+            foreach (string dr in dirs)
+            {
+                // (char)0 means no invalid character was found.
+                char strInvalid = InvalidPathYn(dr);
+
+                if (strInvalid == (char)0)
+                {
+
+                    try
+                    {
+                        DirectoryInfo di1 = Directory.CreateDirectory(thePath + dr);
+                        // Skips the error branch on success; a folder that already exists also
+                        // counts as success.
+                        continue;
+                    }
+                    catch (System.Exception ex)
+                    {
+                        errDir.Add("新建目录:" + dr + " 时发生错误:" + ex.Message);
+                    }
+
+                }
+                else
+                {
+                    errDir.Add("目录名称:" + dr + " 包含非法字符: " + strInvalid);
+                }
+            }
+            CommClass.ShowErrForm(errDir);
+        }
+        /// <summary>
+        /// Returns the first invalid file-name character in thePath, or (char)0 if none. Backslash
+        /// is allowed so names can hold sub-folders.
+        /// </summary>
+        public char InvalidPathYn(string thePath)
+        {
+            char res = (char)0;
+            char[] invalid = Path.GetInvalidFileNameChars();
+            foreach (char s in invalid)
+            {
+                // Throws NullReferenceException if thePath is null.
+                if (thePath.Contains(s) && s != '\\')
+                {
+                    res = s;
+                    break;
+                }
+            }
+            return res;
+
+        }
+
+
+
+
+        //系统操作文件位置放入剪贴板
+        public void CopyFileToClipboard(string[] files, bool cutYn)
+        {
+            if (files == null) return;
+            try
+            {
+                // FileDrop lets Explorer and other programs paste the same file list.
+                IDataObject data = new DataObject(DataFormats.FileDrop, files);
+                MemoryStream memo = new MemoryStream(4);
+                // The 4-byte little-endian DropEffect value: 2 (Move) marks a cut, 5 (Copy | Link)
+                // a copy. GetClipBoardFileCut reads the first byte back.
+                byte[] bytes = new byte[] { (byte)(cutYn ? 2 : 5), 0, 0, 0 };
+                memo.Write(bytes, 0, bytes.Length);
+                data.SetData("Preferred DropEffect", memo);
+                Clipboard.SetDataObject(data);
+            }
+            catch (System.Exception ex)
+            {
+                CommClass.ShowErrDialog(ex);
+            }
+        }
+
+        //移动文件列表里选择的文件
+        public void MoveFile(exGrid.exGrid exGrid1, List<MyFileInfoClass> FileList)
+        {
+
+            // Only whole-row selections are moved, as in DeleteFile.
+            if (exGrid1.SelectedRows.Count == 0)
+            {
+                MessageBox.Show("请选择要移动的文件(点击表格行首选择整行)!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+
+            //获得新目录
+            string NewPath = SelectPath();
+            if (string.IsNullOrEmpty(NewPath))
+            {
+                return;
+            }
+            List<string> errPath = new List<string>();
+
+            bool AllYn = false;//返回的是都确认或取消
+            bool OverWriteYn = false;
+
+            foreach (DataGridViewRow dgv1 in exGrid1.SelectedRows)
+            {
+                // Same index assumption as DeleteFile: grid row index must equal the FileList
+                // position.
+                MyFileInfoClass fln = FileList[dgv1.Index];
+                string FileFullPath = dgv1.Cells["Col_FullPath"].Value.ToString();
+                //只移动文件，忽略目录
+                if (fln.DirYn || !File.Exists(FileFullPath))
+                {
+                    continue;
+                }
+
+                bool MoveOk = false;
+
+
+                try
+                {
+
+                    string FileName = fln.FileName;
+                    // NewPath is used without adding a separator, so this needs SelectPath to
+                    // return a path ending in a backslash.
+                    string a = NewPath + FileName;
+
+                    if (File.Exists(a))
+                    {
+
+                        // Once the user picks "apply to all", the first answer is reused for every
+                        // later conflict without asking again.
+                        if (AllYn)
+                        {
+                            if (OverWriteYn)
+                            {
+                                // Existing target is deleted first because File.Move does not
+                                // overwrite.
+                                File.Delete(a);
+                                File.Move(FileFullPath, a);
+                                MoveOk = true;
+
+                            }
+                        }
+                        else
+                        {
+                            OverWriteYn = Dialog_YN("已存在 " + FileName + ",是否覆盖", ref AllYn, true);
+                            if (OverWriteYn)
+                            {
+                                File.Delete(a);
+                                File.Move(FileFullPath, a);
+                                MoveOk = true;
+
+                            }
+                        }
+                    }
+                    else
+                    {
+                        File.Move(FileFullPath, a);
+                        MoveOk = true;
+                    }
+
+                    //移动成功则从列表中删除相应行
+                    if (MoveOk)
+                    {
+                        // Removing the row shifts later indexes in both lists together, so each
+                        // row and its FileList entry are removed in the same step.
+                        FileList.RemoveAt(dgv1.Index);
+                        exGrid1.Rows.Remove(dgv1);
+                    }
+
+
+
+
+                }
+                catch (Exception ex)
+                {
+                    string s = "在移动 " + FileFullPath + " 时发生错误:" + ex.Message;
+
+                    errPath.Add(s);
+
+
+                }
+            }
+
+            CommClass.ShowErrForm(errPath);
+
+        }
+
+        //从剪贴板粘贴到当前目录
+        public void PasteFileFromClipborad()
+        {
+            // The cut flag is read before the file list; both come from the same clipboard
+            // contents.
+            bool cutYn = GetClipBoardFileCut();
+            string[] files = getFilesFromClipBoard();
+            if (files != null)
+            {
+                // Always pastes into the current main folder.
+                PasteFiles(GlobalClass.Main_Current_DirPath, files, cutYn);
+            }
+        }
+
+        //复制文件到指定目录
+        public void PasteFiles(string destPath, string[] files, bool CutYn)
+        {
+            destPath = destPath.EndsWith("\\") ? destPath : destPath + "\\";
+            List<string> errColl = new List<string>();
+
+            // Shared across all files and folders so one "apply to all" answer covers the whole
+            // paste.
+            bool AllYn = false;//返回的是都确认或取消
+            bool OverWriteYn = false;
+
+            foreach (string fn in files)
+            {
+                if (File.Exists(fn))
+                {
+                    StartPasteFile(fn, destPath, ref AllYn, ref OverWriteYn, CutYn, errColl);
+                }
+                else if (Directory.Exists(fn))
+                {
+                    string dirName = Path.GetFileName(fn);
+                    string destDir = Path.Combine(destPath, dirName);
+                    CopyFolder(fn, destDir, errColl, ref AllYn, ref OverWriteYn, CutYn);
+                }
+            }
+
+
+
+            CommClass.ShowErrForm(errColl);
+        }
+        /// <summary>
+        /// Copies one file into destPath; on a cut, deletes the source only after a copy that
+        /// succeeded.
+        /// </summary>
+        private void StartPasteFile(string fn, string destPath, ref bool allYn, ref bool OverWriteYn, bool CutYn, List<string> errColl)
+        {
+            bool PasteOk = false;
+
+            try
+            {
+                string FileName = Path.GetFileName(fn);
+                string destFile = Path.Combine(destPath, FileName);
+
+                // Pasting into the file's own folder gives a "- 副本" copy name instead of an
+                // overwrite prompt.
+                if (fn != destFile)
+                {
+
+                    if (File.Exists(destFile))
+                    {
+
+                        if (allYn)
+                        {
+                            if (OverWriteYn)
+                            {
+                                // File.Copy without overwrite fails on an existing target, hence
+                                // the delete first.
+                                File.Delete(destFile);
+                                File.Copy(fn, destFile);
+                                PasteOk = true;
+
+                            }
+                        }
+                        else
+                        {
+                            // Dialog_YN also sets allYn, which later files then read.
+                            OverWriteYn = Dialog_YN("已存在 " + fn + ",是否覆盖", ref allYn, true);
+                            if (OverWriteYn)
+                            {
+                                File.Delete(destFile);
+                                File.Copy(fn, destFile);
+                                PasteOk = true;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        File.Copy(fn, destFile);
+                        PasteOk = true;
+                    }
+
+                }
+                else
+                {
+                    // If no free name is found, GetSameXFileName returns an empty string and
+                    // File.Copy throws into the catch.
+                    destFile = GetSameXFileName(fn);
+                    File.Copy(fn, destFile);
+                    PasteOk = true;
+                }
+
+
+
+            }
+            catch (Exception ex)
+            {
+                errColl.Add("复制" + fn + "时，发生错误:" + ex.Message);
+            }
+
+            // A cut is a copy plus delete, not a move, so it works across drives; a failed copy
+            // leaves the source in place.
+            if (CutYn)
+            {
+                if (PasteOk)
+                {
+                    try
+                    {
+                        File.Delete(fn);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        errColl.Add("删除 " + fn + " 时,发生错误:" + ex.Message);
+                    }
+                }
+            }
+        }
+
+        //复制目录
+        public int CopyFolder(string sourceFolder, string destFolder, List<string> errColl, ref bool allYn, ref bool OverWriteYn, bool CutYn)
+        {
+            //对于文件夹
+            sourceFolder = sourceFolder.EndsWith("\\") ? sourceFolder : sourceFolder + "\\";
+            // Both paths end with a backslash so the equality test below is not defeated by a
+            // trailing separator.
+            destFolder = destFolder.EndsWith("\\") ? destFolder : destFolder + "\\";
+
+            try
+            {
+                //先要判断目标路径是否和原路径相同，相同则换个路径
+                if (destFolder == sourceFolder)
+                {
+                    // Copying a folder onto itself gets a "- 副本" sibling name.
+                    destFolder = GetSameXFileName(sourceFolder);
+
+                }
+
+                if (!Directory.Exists(destFolder))
+                {
+                    Directory.CreateDirectory(destFolder);
+                }
+
+
+                // Files are copied before subfolders; on a cut each source file is deleted but the
+                // emptied source folders are kept.
+                string[] files;
+                files = Directory.GetFiles(sourceFolder);
+                foreach (string file in files)
+                {
+                    if (File.Exists(file))
+                    {
+                        StartPasteFile(file, destFolder, ref allYn, ref OverWriteYn, CutYn, errColl);
+                    }
+
+                }
+
+                string[] pathArr = Win32.GetDirInDir(sourceFolder).ToArray();
+                foreach (string path in pathArr)
+                {
+                    string folders1 = Path.GetFileName(path);
+                    string destfolders1 = Path.Combine(destFolder, folders1);
+
+                    // If path is absolute, Path.Combine returns path unchanged.
+                    string sourcefolders1 = Path.Combine(sourceFolder, path);
+
+                    CopyFolder(sourcefolders1, destfolders1, errColl, ref allYn, ref OverWriteYn, CutYn);
+                }
+
+                // Returns 1 even when single files failed; those failures are only in errColl. 0
+                // means the folder itself could not be processed.
+                return 1;
+            }
+            catch (System.Exception ex)
+            {
+                errColl.Add("在复制 " + sourceFolder + " 时发生错误:" + ex.Message);
+                return 0;
+            }
+
+
+        }
+
+        /// <summary>
+        /// Finds a free copy name beside fn. Example: "a.txt" gives "a - 副本.txt", then "a - 副本
+        /// (2).txt", up to (999). Returns "" when all are taken.
+        /// </summary>
+        public string GetSameXFileName(string fn)
+        {
+            string ResName = "";
+
+            string path = Path.GetDirectoryName(fn);
+            if (File.Exists(fn))
+            {
+                // For a folder path ending in a backslash, GetDirectoryName returns the folder
+                // itself with no trailing separator, so the copy name ends up beside it without a
+                // separator between. Only existing files get one added here.
+                path = path.EndsWith("\\") ? path : path + "\\";
+            }
+            string FileName = Path.GetFileNameWithoutExtension(fn);
+            string Ext = Path.GetExtension(fn);
+
+            for (int i = 1; i < 1000; i++)
+            {
+                string s = FileName + " - 副本";
+                if (i != 1) s += " (" + i + ")";
+                s = path + s + Ext;
+                if (!(File.Exists(s) || Directory.Exists(s)))
+                {
+                    ResName = s;
+                    break;
+                }
+            }
+
+            return ResName;
+
+
+        }
+
+        //判断剪切板中是否是剪切的文件
+        public static bool GetClipBoardFileCut()
+        {
+            bool b = false;
+            IDataObject data = Clipboard.GetDataObject();
+            // Throws NullReferenceException if the clipboard returns no data object.
+            if (!data.GetDataPresent(DataFormats.FileDrop))
+            {
+                return b;
+            }
+
+            MemoryStream memo = (MemoryStream)data.GetData("Preferred DropEffect", true);
+            if (memo != null)
+            {
+                DragDropEffects flag = (DragDropEffects)memo.ReadByte();
+                // Move is tested first, so a value with both Move and Copy bits counts as a cut.
+                if ((flag & DragDropEffects.Move) == DragDropEffects.Move)
+                {
+                    b = true;
+                }
+                else if ((flag & DragDropEffects.Copy) == DragDropEffects.Copy)
+                {
+                    b = false;
+                }
+            }
+            return b;
+        }
+        //在剪切板中获得文件名
+        public static string[] getFilesFromClipBoard()
+        {
+            object o = Clipboard.GetData(DataFormats.FileDrop);
+            string[] filenames = null;
+            // Returns null, not an empty array, when there are no files; callers test for null.
+            if (o is string[] && (o as string[]).Length != 0)
+            {
+                filenames = o as string[];
+
+            }
+            return filenames;
+        }
+
+
+        //获取在exgrid1中选择的文件列表
+        public string[] GetSelectFiles(exGrid.exGrid exGrid1)
+        {
+            // Returns null when nothing is selected, otherwise full paths in SelectedRows order.
+            int ch = exGrid1.SelectedRows.Count;
+            if (ch > 0)
+            {
+                string[] files = new string[ch];
+                int i = 0;
+                foreach (DataGridViewRow dr in exGrid1.SelectedRows)
+                {
+                    files[i] = dr.Cells["Col_FullPath"].Value.ToString();
+                    i++;
+                }
+
+                return files;
+
+            }
+
+            return null;
+
+
+        }
+
+
+        /// <summary>
+        /// 重命名文件
+        /// </summary>
+        /// <param name="fileLst">全部文件信息</param>
+        /// <param name="NewFileNameDict">key:文件id,value:新文件名</param>
+        /// <param name="ShowExtYn">文件名称中带后缀名否？</param>
+        /// <param name="AutoSaveYn">是否自动保存改名历史</param>
+        /// <param name="RenameDirs"></param>
+        /// <returns></returns>
+
+        public int ReName(List<MyFileInfoClass> fileLst, Dictionary<int, string> NewFileNameDict, bool ShowExtYn, bool AutoSaveYn, out Dictionary<string, string> RenameDirs)
+        {
+
+            // Renames entries whose id is in NewFileNameDict. Successful entries are removed from
+            // the dictionary, so it keeps only failures. Returns the success count.
+            List<string> errColl = new List<string>();
+
+            bool SaveChangeYn = false;
+            int sucessCount = 0;
+            int dicCount = 0;
+            int FileCount = NewFileNameDict.Count;
+            RenameDirs = new Dictionary<string, string>();
+
+
+            string path = GlobalClass.Main_Current_DirPath;
+            foreach (MyFileInfoClass fln in fileLst)
+            {
+                // Stops early once every key has been seen, to avoid scanning the rest of the
+                // list.
+                if (dicCount == FileCount)
+                {
+                    break;
+                }
+
+                if (NewFileNameDict.ContainsKey(fln.id))
+                {
+                    dicCount += 1;
+                    bool Exists = false;
+
+                    if (ShowChildYn)
+                    {
+                        // Id 0 keeps the previous path value, from an earlier entry or the current
+                        // folder.
+                        if (fln.id != 0)
+                        {
+                            path = GlobalClass.Main_Mft.MftFiles.GetPath(fln);
+                        }
+                    }
+
+                    string NewFileName = NewFileNameDict[fln.id];
+
+                    // Keeps the name without the added extension for the RenameDirs map.
+                    string pureFileName = NewFileName;
+                    string s1 = path + NewFileName;
+                    string oldPath = path + fln.FileName;
+
+
+                    //文件名判断是否存在
+                    if (!fln.DirYn)
+                    {
+                        // With extensions hidden, the user's name lacks one, so the old extension
+                        // is appended. An extensionless file gets a trailing dot.
+                        if (!ShowExtYn)
+                        {
+                            s1 += "." + fln.Ext;
+                            NewFileName += "." + fln.Ext;
+                        }
+                        Exists = File.Exists(s1);
+                    }
+                    else
+                    {
+                        Exists = Directory.Exists(s1);
+                    }
+
+                    if (fln.FileName != NewFileName)
+                    {
+                        if (Exists)
+                        {
+                            errColl.Add("已存在此文件名:" + Path.GetFileName(s1) + "，无法改名!");
+                        }
+                        else
+                        {
+                            try
+                            {
+                                // Directory.Move renames both files and folders.
+                                Directory.Move(oldPath, s1);
+                                NewFileNameDict.Remove(fln.id);
+                                if (AutoSaveYn)
+                                {
+                                    GlobalClass.MainXml.SaveRenameHistroy(fln, path, ref SaveChangeYn, oldPath, s1);
+                                }
+
+                                if (fln.DirYn)
+                                {
+                                    // The key ends in a backslash so callers can match it as a
+                                    // folder prefix.
+                                    RenameDirs.Add(oldPath + "\\", pureFileName);
+                                }
+                                sucessCount++;
+                            }
+                            catch (System.Exception ex)
+                            {
+                                errColl.Add(Path.GetFileName(oldPath) + " 改名不成功:" + ex.Message);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        errColl.Add(Path.GetFileName(oldPath) + " 改名不成功:新旧文件名相同!");
+                    }
+
+                }
+            }
+
+            // Runs even when nothing was renamed or AutoSaveYn is false.
+            GlobalClass.MainXml.SaveHistroyFile();
+            CommClass.ShowErrForm(errColl);
+
+            return sucessCount;
+        }
+
+        //获得表格中的显示值
+        public string GetFileInfoValue(string current_path, MftFileInfoClass mftFile, Dictionary<int, string> NewFileNameDict, MyFileInfoClass fln, string FieldName, bool ShowExtYn, bool ShowChildYn)
+        {
+
+            string s = "";
+
+            switch (FieldName)
+            {
+                case "Col_OldFileName":
+                    s = fln.FileName;
+
+                    if (!ShowExtYn && !fln.DirYn)
+                    {
+                        s = GetFileNameWithoutExt(s);
+                    }
+
+                    break;
+                case "Col_Path":
+
+                    if (!ShowChildYn)
+                    {
+                        s = current_path;
+                    }
+                    else
+                    {
+                        s = mftFile.GetPath(fln);
+                    }
+
+                    break;
+                case "Col_Id":
+                    // Id as 8 hexadecimal digits, e.g. 255 gives "000000FF".
+                    s = string.Format("{0:X8}", fln.id);
+                    break;
+                case "Col_ModiDate":
+
+                    s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileWriteTime);
+                    break;
+                case "Col_LastAccessDate":
+                    break;
+                case "Col_CreationDate":
+                    s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileCreationTime);
+                    break;
+                case "Col_Ext":
+                    s = fln.Ext;
+                    break;
+                case "Col_FileSize":
+                    // Shown in KB rounded up.
+                    s = GetFileSize_Long(fln.FileSize).ToString();
+                    break;
+                case "Col_NewFileName":
+                    string newName;
+                    if (NewFileNameDict.TryGetValue(fln.id, out newName))
+                    {
+                        s = newName;
+                    }
+                    break;
+                case "Col_Tag":
+                    s = GlobalClass.MainXml.GetFileTagFromMftId(GlobalClass.Main_CurrentDriveLetter, fln.id);
+                    break;
+                case "Col_FullPath":
+                    s = GetFullPath(fln);
+                    break;
+
+            }
+            return s;
+
+        }
+
+        /// <summary>
+        /// Valid only if GetPath ends in a separator; it is joined directly to the name.
+        /// </summary>
+        public static string GetFullPath(MyFileInfoClass fln)
+        {
+            string s = GetPath(fln) + fln.FileName;
+            return s;
+
+        }
+
+        public static string GetPath(MyFileInfoClass fln)
+        {
+            string s = "";
+
+            // ParentId 0 means the entry is in the current folder, so its path comes from there.
+            if (fln.ParentId == 0)
+            {
+                s = GlobalClass.Main_Current_DirPath;
+            }
+            else
+            {
+                s = GlobalClass.Main_Mft.MftFiles.GetPath(fln);
+            }
+
+
+            return s;
+
+        }
+
+        /// <summary>
+        /// Returns null when cancelled or when the chosen folder does not exist.
+        /// </summary>
+        public static string SelectPath()
+        {
+            string s = null;
+
+            //选择目标目录
+            frmSelectDirPath f = new frmSelectDirPath();
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                s = f.SelectedPath;
+            }
+            f.Dispose();
+            if (s != null)
+            {
+                if (!Directory.Exists(s))
+                    s = null;
+
+
+            }
+
+            return s;
+        }
+
+        /// <summary>
+        /// Returns the yes/no answer; AllYn is always overwritten with the dialog's "apply to all"
+        /// choice.
+        /// </summary>
+        public static bool Dialog_YN(string Caption, ref bool AllYn, bool ShowAllYn)
+        {
+            frmDialog_YesNo y = new frmDialog_YesNo();
+            y.ShowAllYn = ShowAllYn;
+            y.Caption = Caption;
+            y.ShowDialog();
+            bool b = y.Yn;
+            AllYn = y.AllYn;
+            y.Dispose();
+            return b;
+
+        }
+
+        public static void SaveAsPic(Image img, long QualityNum)
+        {
+
+            SaveFileDialog sfd1 = new SaveFileDialog();
+            sfd1.Filter = "JPEG图片(*.jpg)|*.jpg|BMP图片(*.bmp)|*.bmp|PNG图片(*.png)|*.png|GIF图片(*.gif)|*.gif|TIFF图片(*.tiff)|*.tiff";
+
+            if (sfd1.ShowDialog() == DialogResult.OK)
+            {
+
+                string Ext = Path.GetExtension(sfd1.FileName);
+                if (!string.IsNullOrEmpty(Ext))
+                {
+                    ImageFormat imgType = ImageFormat.Jpeg;
+                    // The extension includes the dot, so it is dropped. Unknown extensions,
+                    // including "jpeg" and "tif", save as JPEG.
+                    Ext = Ext.Substring(1);
+                    Ext = Ext.ToLower();
+                    if (Ext == "jpg")
+                    {
+                        imgType = ImageFormat.Jpeg;
+                    }
+                    else if (Ext == "bmp")
+                    {
+                        imgType = ImageFormat.Bmp;
+                    }
+                    else if (Ext == "png")
+                    {
+                        imgType = ImageFormat.Png;
+                    }
+                    else if (Ext == "gif")
+                    {
+                        imgType = ImageFormat.Gif;
+                    }
+                    else if (Ext == "tiff")
+                    {
+                        imgType = ImageFormat.Tiff;
+                    }
+                    try
+                    {
+
+
+                        if (SaveImage(img, sfd1.FileName, imgType, QualityNum))
+                        {
+                            MessageBox.Show("保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+                    }
+                    catch (System.Exception ex)
+                    {
+                        CommClass.ShowErrDialog(ex);
+                    }
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns false after showing the error itself, so callers need not catch.
+        /// </summary>
+        public static bool SaveImage(Image imgResult, string Path, ImageFormat ImageType, long QualityNum)
+        {
+            try
+            {
+                EncoderParameter p;
+                EncoderParameters prames = new EncoderParameters(1);
+                // Quality is mainly used by the JPEG encoder.
+                p = new EncoderParameter(Encoder.Quality, QualityNum);//0-100的int长整型值，值越大压缩率越低，质量越好
+                prames.Param[0] = p;
+                // Null if no encoder matches; Save then fails into the catch.
+                ImageCodecInfo jpigCodec = GetEncoder(ImageType);//获取对应格式的Codecinfo
+                Console.WriteLine("ImageFormat:{0}", ImageType);
+                imgResult.Save(Path, jpigCodec, prames);
+            }
+            catch (System.Exception ex)
+            {
+                CommClass.ShowErrDialog(ex);
+                return false;
+            }
+            return true;
+
+
+        }
+
+        public static void OpenFile(string FullPath)
+        {
+            if (File.Exists(FullPath))
+            {
+                try
+                {
+                    string exeName = Path.GetFileName(FullPath);
+                    string dirPath = Path.GetDirectoryName(FullPath);
+                    Process p = new Process();
+                    // Starts the file by name inside its folder, so the shell opens it with its
+                    // associated program.
+                    p.StartInfo.WorkingDirectory = dirPath;
+                    p.StartInfo.FileName = exeName;//启动程序的名称 
+                    p.Start();
+
+                }
+                catch (System.Exception ex)
+                {
+                    CommClass.ShowErrDialog(ex);
+                }
+
+            }
+            else if (Directory.Exists(FullPath))
+            {
+                try
+                {
+
+                    Process.Start(FullPath);
+                }
+                catch (System.Exception ex)
+                {
+                    CommClass.ShowErrDialog(ex);
+                }
+
+            }
+            else
+            {
+                MessageBox.Show(FullPath + "  不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+            }
+
+        }
+
+        private static ImageCodecInfo GetEncoder(ImageFormat format)
+        {
+            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageEncoders();
+            foreach (ImageCodecInfo codec in codecs)
+            {
+                if (codec.FormatID == format.Guid)
+                {
+                    return codec;
+                }
+            }
+            return null;
+        }
+
+        public static bool FileIsPic(string ext)
+        {
+            if (string.IsNullOrEmpty(ext)) return false;
+            const string PicExts = "jpg,bmp,gif,png,jpeg,tiff,raw";
+            // A substring test, so parts such as "pg" or "j" also match, and case must match.
+            return PicExts.Contains(ext);
+        }
+
+        public static long GetFileSize_Long(long flSize)
+        {
+            // Decimal keeps the division exact before rounding up: 1 byte gives 1, 1025 gives 2, 0
+            // gives 0.
+            decimal dec1 = flSize;
+
+            dec1 = dec1 / 1024;
+
+            dec1 = Math.Ceiling(dec1);
+
+            return Convert.ToInt64(dec1);
+
+        }
+
+        public static string GetFileNameWithoutExt(string FileName)
+        {
+            int j = FileName.LastIndexOf('.');
+            string WithoutExt = FileName;
+            // j > 0 keeps a leading-dot name such as ".gitignore" whole.
+            if (j > 0)
+            {
+                WithoutExt = WithoutExt.Substring(0, j);
+            }
+            return WithoutExt;
+        }
+
+        /// <summary>
+        /// Linear search returning the first index with that full path, or -1.
+        /// </summary>
+        public static int GetFileIndexFromFileLst(string FullPath, List<MyFileInfoClass> FileLst)
+        {
+            int i = -1;
+            for (int j = 0; j < FileLst.Count; j++)
+            {
+                if (GetFullPath(FileLst[j]) == FullPath)
+                {
+                    i = j;
+                    break;
+                }
+            }
+            return i;
+        }
+
+
+
+    }
+}
