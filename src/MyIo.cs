@@ -34,7 +34,7 @@ namespace MelvaZo
         /// <param name="FileList">文件列表,是用于判断是否是目录</param>
         /// <param name="ShowChildYn">是否显示了子孙目录,是则不能删除目录</param>
         /// <param name="ToRecyclerYn">删除到回收站</param>
-        public void DeleteFile(exGrid.exGrid exGrid1, MftFileInfoClass mft, List<MyFileInfoClass> FileList, bool ShowChildYn, bool ToRecyclerYn = true)
+        public void DeleteFile(exGrid exGrid1, MftFileInfoClass mft, List<MyFileInfoClass> FileList, bool ShowChildYn, bool ToRecyclerYn = true)
         {
             // Counts only whole-row selections; cells selected without their row do not count, so
             // nothing is deleted then.
@@ -92,7 +92,7 @@ namespace MelvaZo
                                     else
                                     {
                                         //如果是目录
-                                        FullPath = FullPath.EndsWith("\\") ? FullPath : FullPath + "\\";
+                                        FullPath = FullPath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? FullPath : FullPath + Path.DirectorySeparatorChar;
                                         if (ToRecyclerYn)
                                         {
                                             Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
@@ -169,7 +169,7 @@ namespace MelvaZo
         /// </summary>
         public void CreateDirs(string[] dirs, string thePath)
         {
-            thePath = thePath.EndsWith("\\") ? thePath : thePath + "\\";
+            thePath = thePath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? thePath : thePath + Path.DirectorySeparatorChar;
 
             List<string> errDir = new List<string>();
 
@@ -248,7 +248,7 @@ namespace MelvaZo
         }
 
         //移动文件列表里选择的文件
-        public void MoveFile(exGrid.exGrid exGrid1, List<MyFileInfoClass> FileList)
+        public void MoveFile(exGrid exGrid1, List<MyFileInfoClass> FileList)
         {
 
             // Only whole-row selections are moved, as in DeleteFile.
@@ -372,7 +372,7 @@ namespace MelvaZo
         //复制文件到指定目录
         public void PasteFiles(string destPath, string[] files, bool CutYn)
         {
-            destPath = destPath.EndsWith("\\") ? destPath : destPath + "\\";
+            destPath = destPath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? destPath : destPath + Path.DirectorySeparatorChar;
             List<string> errColl = new List<string>();
 
             // Shared across all files and folders so one "apply to all" answer covers the whole
@@ -489,10 +489,10 @@ namespace MelvaZo
         public int CopyFolder(string sourceFolder, string destFolder, List<string> errColl, ref bool allYn, ref bool OverWriteYn, bool CutYn)
         {
             //对于文件夹
-            sourceFolder = sourceFolder.EndsWith("\\") ? sourceFolder : sourceFolder + "\\";
+            sourceFolder = sourceFolder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? sourceFolder : sourceFolder + Path.DirectorySeparatorChar;
             // Both paths end with a backslash so the equality test below is not defeated by a
             // trailing separator.
-            destFolder = destFolder.EndsWith("\\") ? destFolder : destFolder + "\\";
+            destFolder = destFolder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? destFolder : destFolder + Path.DirectorySeparatorChar;
 
             try
             {
@@ -562,7 +562,7 @@ namespace MelvaZo
                 // For a folder path ending in a backslash, GetDirectoryName returns the folder
                 // itself with no trailing separator, so the copy name ends up beside it without a
                 // separator between. Only existing files get one added here.
-                path = path.EndsWith("\\") ? path : path + "\\";
+                path = path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
             }
             string FileName = Path.GetFileNameWithoutExtension(fn);
             string Ext = Path.GetExtension(fn);
@@ -627,7 +627,7 @@ namespace MelvaZo
 
 
         //获取在exgrid1中选择的文件列表
-        public string[] GetSelectFiles(exGrid.exGrid exGrid1)
+        public string[] GetSelectFiles(exGrid exGrid1)
         {
             // Returns null when nothing is selected, otherwise full paths in SelectedRows order.
             int ch = exGrid1.SelectedRows.Count;
@@ -747,7 +747,7 @@ namespace MelvaZo
                                 {
                                     // The key ends in a backslash so callers can match it as a
                                     // folder prefix.
-                                    RenameDirs.Add(oldPath + "\\", pureFileName);
+                                    RenameDirs.Add(oldPath + Path.DirectorySeparatorChar, pureFileName);
                                 }
                                 sucessCount++;
                             }
@@ -810,6 +810,7 @@ namespace MelvaZo
                     s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileWriteTime);
                     break;
                 case "Col_LastAccessDate":
+                    s = string.Format("{0:yyyy-MM-dd HH:mm}", File.GetLastAccessTime(ShowChildYn ? mftFile.GetPath(fln) + fln.FileName : GetFullPath(fln)));
                     break;
                 case "Col_CreationDate":
                     s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileCreationTime);
@@ -1081,6 +1082,33 @@ namespace MelvaZo
                 WithoutExt = WithoutExt.Substring(0, j);
             }
             return WithoutExt;
+        }
+
+        /// <summary>
+        /// 文件是否通过过滤: 扩展名, 文件类型(typeExts), 大小, 三个日期范围, 只显示硬链接, 标签(tags 为 null 时不按标签过滤)
+        /// </summary>
+        public static bool FilterYn(FilterDataStruct filter, MyFileInfoClass file, HashSet<string> typeExts, List<short> tags)
+        {
+            string ext = file.Ext.ToLower();
+            if (!string.IsNullOrEmpty(filter.extFilter) && ext != filter.extFilter) return false;
+            if (filter.TypeFilterYn && typeExts != null && !typeExts.Contains(ext)) return false;
+            if (filter.SizeFilterYn && (file.FileSize < filter.Size_Min || file.FileSize > filter.Size_Max)) return false;
+            if (filter.ModiDateFilterYn && (file.FileWriteTime < filter.ModiDate_Min || file.FileWriteTime > filter.ModiDate_Max)) return false;
+            if (filter.CreateDateFilterYn && (file.FileCreationTime < filter.CreateDate_Min || file.FileCreationTime > filter.CreateDate_Max)) return false;
+            if (filter.AccessDateFilterYn)
+            {
+                // MyFileInfoClass 没有访问时间, 从文件读取
+                DateTime access = File.GetLastAccessTime(Path.IsPathRooted(file.FileName) ? file.FileName : GetFullPath(file));
+                if (access < filter.AccessDate_Min || access > filter.AccessDate_Max) return false;
+            }
+            if (filter.OnlyHardLinkYn && !GlobalClass.Main_Mft.MftFiles.HardLinkIds.Contains(file.id)) return false;
+            if (filter.tagFilterYn && tags != null)
+            {
+                FileDateTimeTagStruct st;
+                long key = Win32.Tolong((byte)GlobalClass.Main_CurrentDriveLetter[0], file.id);
+                if (!GlobalClass.MainTagMftIdDicts.TryGetValue(key, out st) || !st.tagLst.Any(t => tags.Contains(t))) return false;
+            }
+            return true;
         }
 
         /// <summary>

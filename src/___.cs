@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Drawing;     //图形设备接口（Graphics Device Interface） 
-using arrayDll;
 
 namespace MelvaZo
 {

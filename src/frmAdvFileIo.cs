@@ -234,12 +234,12 @@ namespace MelvaZo
         {
             // Strips one trailing backslash, then returns the text before the last backslash:
             // "C:\dir\f.txt" gives "C:\dir", "C:\f.txt" gives "C:", "C:\" gives "".
-            if (thePath.EndsWith("\\"))
+            if (thePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 thePath = thePath.Substring(0, thePath.Length - 1);
             }
             //取出父级路径
-            int Last_len = thePath.LastIndexOf("\\");
+            int Last_len = thePath.LastIndexOf(Path.DirectorySeparatorChar);
             string result = "";
             if (Last_len > 1)
                 result = thePath.Substring(0, Last_len);

@@ -88,8 +88,8 @@ namespace MelvaZo
             }
             // Both folders end in a backslash from here on, so a relative file path can be
             // appended directly.
-            this.SourceDir = this.SourceDir.EndsWith(@"\") ? this.SourceDir : (this.SourceDir + @"\");
-            this.DestDir = this.DestDir.EndsWith(@"\") ? this.DestDir : (this.DestDir + @"\");
+            this.SourceDir = this.SourceDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.SourceDir : (this.SourceDir + Path.DirectorySeparatorChar);
+            this.DestDir = this.DestDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.DestDir : (this.DestDir + Path.DirectorySeparatorChar);
             this.GetTypeExtFilter();
             this.GetFileSizeFilter();
             this.GetModiDateFilter();

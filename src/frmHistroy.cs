@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using xmlData;
+using static MelvaZo.xmlData;
 
 namespace MelvaZo
 {
@@ -111,7 +111,7 @@ namespace MelvaZo
                     bool oldNameExists = false;
                     // A new name ending in a backslash marks a folder record, so the existence
                     // check uses the matching kind.
-                    if (newName.EndsWith("\\"))
+                    if (newName.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         oldNameExists = Directory.Exists(oldName);
                     }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using System.IO;
 
 namespace MelvaZo
 {
@@ -238,7 +239,7 @@ namespace MelvaZo
             // id is not in DirDict.
             for (int n = theFile.ParentId; DirDict.TryGetValue(n, out m); n = m.ParentId)
             {
-                s = m.FileName + "\\" + s;
+                s = m.FileName + Path.DirectorySeparatorChar + s;
                 if (n == 1) break;
             }
             s = SourceDir + s;

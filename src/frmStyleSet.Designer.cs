@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Security.Cryptography;
 using System.Drawing.Design;
 
-using exGrid;
 
 namespace MelvaZo
 {

@@ -1,10 +1,9 @@
-using exGrid;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 
 using System.Windows.Forms;
-using xmlData;
+using static MelvaZo.xmlData;
 
 namespace MelvaZo
 {

@@ -57,9 +57,9 @@ namespace MelvaZo
             
             // A trailing "\" is added so that DriveLetter can be joined directly with relative
             // paths. Example: "D:" becomes "D:\".
-            if (!DriveLetter.EndsWith("\\"))
+            if (!DriveLetter.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                DriveLetter = DriveLetter + "\\";
+                DriveLetter = DriveLetter + Path.DirectorySeparatorChar;
             }
             // Only the first character's byte is kept, and it is stored on every file as
             // DriverAscii.
@@ -217,7 +217,7 @@ namespace MelvaZo
             // under folder "x" whose parent is not in DirDict, the result is "D:\" + "x\a.txt".
             for (int i = theFile.ParentId; DirDict.TryGetValue(i, out theDir); i = theDir.ParentId)
             {
-                FullPath = theDir.Name + "\\" + FullPath;
+                FullPath = theDir.Name + Path.DirectorySeparatorChar + FullPath;
 
                 if (i == 5 || i == 0)
                 {
@@ -237,7 +237,7 @@ namespace MelvaZo
                 MyDirInfo theDir;
                 for (int i = theFile.ParentId; DirDict.TryGetValue(i, out theDir); i = theDir.ParentId)
                 {
-                    FullPath = theDir.Name + "\\" + FullPath;
+                    FullPath = theDir.Name + Path.DirectorySeparatorChar + FullPath;
 
                     if (i == 5 || i == 0)
                     {
@@ -270,17 +270,20 @@ namespace MelvaZo
             {
                 return MainDir;
             }
-            string[] paths = theDirPath.Split(@"\".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            // The drive part may hold several folders (a mount point such as /mnt/ntfs/), so the
+            // folders are the part after DriveLetter.
+            bool onDriveYn = theDirPath.ToLower().StartsWith(DriveLetter.ToLower());
+            string[] paths = onDriveYn ? theDirPath.Substring(DriveLetter.Length).Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
 
             MyDirInfo theDir=null;
-            // A path is walked only if it has at least one folder after the drive part, and its
-            // first part plus "\" matches DriveLetter. Otherwise null is returned.
-            if (paths.Length > 1 && paths[0].ToLower() + "\\" == DriveLetter.ToLower())
+            // A path is walked only if it has at least one folder after the drive part.
+            // Otherwise null is returned.
+            if (paths.Length > 0)
             {
                 theDir = _mainDir;
                 // Walking stops at the first name not found in ChildDirDict, so the deepest
                 // matching folder is returned, not null.
-                for (int i = 1; i < paths.Length; i++)
+                for (int i = 0; i < paths.Length; i++)
                 {
                     MyDirInfo childDir = null;
                     if (theDir.ChildDirDict.TryGetValue(paths[i], out childDir))

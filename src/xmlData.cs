@@ -11,7 +11,7 @@ namespace MelvaZo
     class xmlData
     {
         #region 变量
-        static string _dataPath = "data\\";
+        static string _dataPath = "data" + Path.DirectorySeparatorChar;
         XElement SetXml; //设置xml文件
         XElement HistroyXml; //重命名历史记录的文件
         XElement CommandXml; //存放命令列表 的文件
@@ -36,8 +36,8 @@ namespace MelvaZo
         public static void GetMainPath()
         { //获取程序的主目录
             _dataPath = System.Environment.CurrentDirectory;
-            if (!_dataPath.EndsWith(@"\")) { _dataPath += @"\"; }
-            _dataPath += "data\\";
+            if (!_dataPath.EndsWith(Path.DirectorySeparatorChar.ToString())) { _dataPath += Path.DirectorySeparatorChar; }
+            _dataPath += "data" + Path.DirectorySeparatorChar;
         }
         public void Init()
         {
@@ -340,8 +340,8 @@ namespace MelvaZo
             {
                 NewV = new XElement("v",
                              new XElement("id", ReNameDirId),
-                             new XElement("old", oldFNameStr + "\\"),
-                             new XElement("new", newFNameStr + "\\")
+                             new XElement("old", oldFNameStr + Path.DirectorySeparatorChar),
+                             new XElement("new", newFNameStr + Path.DirectorySeparatorChar)
                              );
             }
             else

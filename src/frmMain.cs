@@ -1,0 +1,505 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using static MelvaZo.xmlData;
+
+namespace MelvaZo
+{
+    /// <summary>
+    /// 主窗口:路径框, 文件列表(虚拟模式的 exGrid1)和菜单
+    /// </summary>
+    public partial class frmMain : Form
+    {
+        /// <summary> 当前列表中的文件, 与表格的行一一对应 </summary>
+        List<MyFileInfoClass> FileLst = new List<MyFileInfoClass>();
+        /// <summary> key:文件id, value:新文件名 </summary>
+        Dictionary<int, string> NewFileNameDict = new Dictionary<int, string>();
+        MySortClass sorter = new MySortClass();
+        MyIo myIo = new MyIo();
+        List<ExtColor> extColors;
+        List<FileSizeColor> sizeColors;
+
+        public frmMain()
+        {
+            InitializeComponent();
+            Icon = Properties.Resources.jaltetor;
+            string[] cols = { DefineClass.TbField_OldFileName, DefineClass.TbField_NewFileName, DefineClass.TbField_Ext, DefineClass.TbField_FileSize,
+                DefineClass.TbField_modiDate, DefineClass.TbField_CreationDate, DefineClass.TbField_LastAccessDate, DefineClass.TbField_Path,
+                DefineClass.TbField_FullPath, DefineClass.TbField_Id, DefineClass.TbField_Tag };
+            string[] titles = { "原文件名", "新文件名", "扩展名", "大小(KB)", "修改时间", "创建时间", "访问时间", "路径", "全路径", "ID", "标签" };
+            for (int i = 0; i < cols.Length; i++)
+            {
+                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+                c.Name = cols[i];
+                c.HeaderText = titles[i];
+                c.SortMode = DataGridViewColumnSortMode.Programmatic;
+                c.ReadOnly = cols[i] != DefineClass.TbField_NewFileName;
+                c.Width = i < 2 ? 200 : 110;
+                exGrid1.Columns.Add(c);
+                exGrid1.ExColPros.Add(new exGrid.exColPropertyClass { ColumnInputType = GridColumnInputType.TextColumm, ColMaxLength = 255 });
+            }
+            GlobalClass.MainXml.GetGridColsSet(exGrid1);
+            exGrid1.SetGridStyle();
+            LoadStyleColors();
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            FillFilterExts();
+            FillFavoritesMenu();
+            FillTagMenu();
+            List<NameValueClass> types = GlobalClass.MainXml.FileType_GetInfos();
+            types.Insert(0, new NameValueClass("所有类型", ""));
+            FileType_comboBox.ComboBox.DataSource = types;
+            FileType_comboBox.ComboBox.DisplayMember = "Name";
+            FileType_comboBox.ComboBox.ValueMember = "DataValue";
+            Logic_comboBox.SelectedIndex = 0;
+            string[] args = Environment.GetCommandLineArgs();
+            OpenDir(args.Length > 1 ? args[1] : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
+        }
+
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            GlobalClass.mft_StopYn = true;
+            GlobalClass.MainXml.SaveGridColsSet(exGrid1);
+        }
+
+        #region 列出文件夹
+        /// <summary>
+        /// 打开文件夹; 不存在时提示, 列表不变
+        /// </summary>
+        public bool OpenDir(string thePath)
+        {
+            thePath = (thePath ?? "").Trim();
+            if (!Directory.Exists(thePath))
+            {
+                MessageBox.Show("不存在此路径(文件夹):" + thePath, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+            thePath = Path.GetFullPath(thePath);
+            if (!thePath.EndsWith(Path.DirectorySeparatorChar.ToString())) thePath += Path.DirectorySeparatorChar;
+            GlobalClass.Main_Current_DirPath = thePath;
+            GlobalClass.PathLst.Remove(thePath);
+            GlobalClass.PathLst.Insert(0, thePath);
+            Path_comboBox.Items.Clear();
+            Path_comboBox.Items.AddRange(GlobalClass.PathLst.ToArray());
+            Path_comboBox.Text = thePath;
+            SetCurrentDrive(thePath);
+            RefreshList();
+            return true;
+        }
+
+        /// <summary>
+        /// 重新读取当前文件夹
+        /// </summary>
+        public void RefreshList()
+        {
+            string nameFilter = NameFilter_textBox.Text.Trim();
+            LogicFilter logic = (LogicFilter)Math.Max(0, Logic_comboBox.SelectedIndex);
+            // 通配符(*.txt)转为正则表达式
+            if (nameFilter.Contains("*") || nameFilter.Contains("?"))
+            {
+                nameFilter = FuncRegClass.GetRegexFilter(nameFilter);
+                logic = LogicFilter.RegEx;
+            }
+            List<MyFileInfoClass> lst;
+            MftFileInfoClass mft = GlobalClass.Main_Mft.MftFiles;
+            try
+            {
+                if (ShowChild_checkBox.Checked && mft.FillDataYn && mft.GetDir(GlobalClass.Main_Current_DirPath) != null)
+                {
+                    lst = new List<MyFileInfoClass>();
+                    mft.GetAllFiles(mft.GetDir(GlobalClass.Main_Current_DirPath), ref lst);
+                    if (nameFilter != "")
+                    {
+                        HashSet<string> match = new HashSet<string>(Win32.GetDirFile(GlobalClass.Main_Current_DirPath, true, nameFilter, logic, OpenFlags.OnlyFile).Select(f => f.FileName));
+                        lst = lst.Where(f => f.DirYn || match.Contains(mft.GetPath(f) + f.FileName)).ToList();
+                    }
+                }
+                else
+                {
+                    lst = Win32.GetDirFile(GlobalClass.Main_Current_DirPath, false, nameFilter, logic, OpenFlags.FileAndDir).ToList();
+                    foreach (MyFileInfoClass f in lst) f.FileName = Path.GetFileName(f.FileName);
+                }
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show("过滤条件不正确:" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            catch (Exception ex)
+            {
+                CommClass.ShowErrDialog(ex);
+                return;
+            }
+            lst = lst.Where(f => f.DirYn || FileFilterYn(f)).ToList();
+            myIo.ShowChildYn = ShowChild_checkBox.Checked && mft.FillDataYn;
+            if (mft.FillDataYn && !myIo.ShowChildYn && mft.GetDir(GlobalClass.Main_Current_DirPath) != null)
+            {
+                mft.GetDirFilesId(lst);
+            }
+            if (sorter.SortDirection != 0) lst.Sort(sorter.CompareMyFileInfo);
+            exGrid1.RowCount = 0;
+            FileLst = lst;
+            NewFileNameDict.Clear();
+            exGrid1.RowCount = FileLst.Count;
+            exGrid1.Invalidate();
+            Count_toolStripStatusLabel.Text = "共 " + FileLst.Count + " 项";
+        }
+
+        /// <summary> 扩展名、文件类型、高级过滤和标签过滤 </summary>
+        private bool FileFilterYn(MyFileInfoClass f)
+        {
+            string ext = Ext_comboBox.Text.Trim().ToLower();
+            filter.extFilter = ext == "" || ext == "所有" ? "" : ext;
+            HashSet<string> typeExts = null;
+            filter.TypeFilterYn = FileType_comboBox.SelectedIndex > 0;
+            if (filter.TypeFilterYn)
+            {
+                typeExts = new HashSet<string>(FileType_comboBox.ComboBox.SelectedValue.ToString().ToLower().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            filter.tagFilterYn = TagFilterLst.Count > 0;
+            return MyIo.FilterYn(filter, f, typeExts, filter.tagFilterYn ? TagFilterLst : null);
+        }
+
+        FilterDataStruct filter = new FilterDataStruct();
+        List<short> TagFilterLst = new List<short>();
+        #endregion
+
+        #region NTFS 索引
+        /// <summary>
+        /// 当前文件夹所在的驱动器(路径开头最长的驱动器名); 驱动器改变时在后台读取它的 MFT
+        /// </summary>
+        private void SetCurrentDrive(string thePath)
+        {
+            string drive = "";
+            foreach (DriveInfo d in DriveInfo.GetDrives())
+            {
+                string name = d.Name.EndsWith(Path.DirectorySeparatorChar.ToString()) ? d.Name : d.Name + Path.DirectorySeparatorChar;
+                if (thePath.StartsWith(name, StringComparison.OrdinalIgnoreCase) && name.Length > drive.Length) drive = name;
+            }
+            if (drive == GlobalClass.Main_CurrentDriveLetter) return;
+            GlobalClass.Main_CurrentDriveLetter = drive;
+            GlobalClass.Main_Mft.DriveLetter = drive;
+            MftFileInfoClass mft = new MftFileInfoClass();
+            GlobalClass.Main_Mft.MftFiles = mft;
+            Mft_toolStripStatusLabel.Text = "正在读取索引:" + drive;
+            Thread t = new Thread(() =>
+            {
+                int n = 0;
+                try { n = mft.GetFiles(drive); } catch (Exception) { }
+                if (GlobalClass.mft_StopYn || IsDisposed) return;
+                BeginInvoke(new Action(() =>
+                {
+                    if (mft != GlobalClass.Main_Mft.MftFiles) return;
+                    if (mft.FillDataYn)
+                    {
+                        Mft_toolStripStatusLabel.Text = "索引:" + drive + " " + n + " 项";
+                        RefreshList();
+                    }
+                    else
+                    {
+                        Mft_toolStripStatusLabel.Text = "没有索引(不是 NTFS 分区或没有权限):" + drive;
+                    }
+                }));
+            });
+            t.IsBackground = true;
+            t.Start();
+        }
+        #endregion
+
+        #region 表格事件
+        private void exGrid1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= FileLst.Count) return;
+            e.Value = myIo.GetFileInfoValue(GlobalClass.Main_Current_DirPath, GlobalClass.Main_Mft.MftFiles, NewFileNameDict,
+                FileLst[e.RowIndex], exGrid1.Columns[e.ColumnIndex].Name, ShowExt_checkBox.Checked, myIo.ShowChildYn);
+        }
+
+        private void exGrid1_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (exGrid1.Columns[e.ColumnIndex].Name != DefineClass.TbField_NewFileName) return;
+            int id = FileLst[e.RowIndex].id;
+            string s = e.Value == null ? "" : e.Value.ToString().Trim();
+            if (s == "") NewFileNameDict.Remove(id);
+            else NewFileNameDict[id] = s;
+        }
+
+        private void exGrid1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= FileLst.Count) return;
+            MyFileInfoClass f = FileLst[e.RowIndex];
+            if (f.DirYn) return;
+            ExtColor ec = extColors.FirstOrDefault(a => string.Equals(a.ExtName, f.Ext, StringComparison.OrdinalIgnoreCase));
+            if (ec != null)
+            {
+                e.CellStyle.ForeColor = Color.FromArgb(ec.ColorNum);
+                return;
+            }
+            long kb = MyIo.GetFileSize_Long(f.FileSize);
+            FileSizeColor sc = sizeColors.FirstOrDefault(a => kb >= a.MinSize && kb <= a.MaxSize);
+            if (sc != null) e.CellStyle.ForeColor = Color.FromArgb(sc.ColorNum);
+        }
+
+        private void LoadStyleColors()
+        {
+            extColors = GlobalClass.MainXml.Style_GetExtColor();
+            sizeColors = GlobalClass.MainXml.Style_GetSizeColor();
+        }
+
+        private void exGrid1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            DataGridViewColumn col = exGrid1.Columns[e.ColumnIndex];
+            // 同一列再次点击时升降序互换
+            sorter.SortDirection = sorter.FieldName == col.Name && sorter.SortDirection == 1 ? 2 : 1;
+            sorter.FieldName = col.Name;
+            FileLst.Sort(sorter.CompareMyFileInfo);
+            foreach (DataGridViewColumn c in exGrid1.Columns) c.HeaderCell.SortGlyphDirection = SortOrder.None;
+            col.HeaderCell.SortGlyphDirection = sorter.SortDirection == 1 ? SortOrder.Ascending : SortOrder.Descending;
+            exGrid1.Invalidate();
+        }
+
+        private void exGrid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= FileLst.Count) return;
+            if (exGrid1.Columns[e.ColumnIndex].Name == DefineClass.TbField_NewFileName) return;
+            MyFileInfoClass f = FileLst[e.RowIndex];
+            string full = myIo.ShowChildYn ? GlobalClass.Main_Mft.MftFiles.GetPath(f) + f.FileName : MyIo.GetFullPath(f);
+            if (f.DirYn) OpenDir(full);
+            else MyIo.OpenFile(full);
+        }
+        #endregion
+
+        #region 工具栏
+        private void Path_comboBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) OpenDir(Path_comboBox.Text);
+        }
+
+        private void Go_toolStripButton_Click(object sender, EventArgs e)
+        {
+            OpenDir(Path_comboBox.Text);
+        }
+
+        private void Up_toolStripButton_Click(object sender, EventArgs e)
+        {
+            DirectoryInfo parent = Directory.GetParent(GlobalClass.Main_Current_DirPath.TrimEnd(Path.DirectorySeparatorChar));
+            if (parent != null) OpenDir(parent.FullName);
+        }
+
+        private void Refresh_toolStripButton_Click(object sender, EventArgs e)
+        {
+            RefreshList();
+        }
+
+        private void ShowExt_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            exGrid1.Invalidate();
+        }
+
+        private void Filter_Changed(object sender, EventArgs e)
+        {
+            if (GlobalClass.Main_Current_DirPath != "") RefreshList();
+        }
+
+        private void FillFilterExts()
+        {
+            Ext_comboBox.Items.Clear();
+            Ext_comboBox.Items.Add("所有");
+            Ext_comboBox.Items.AddRange(GlobalClass.MainXml.GetFilterExts());
+            Ext_comboBox.SelectedIndex = 0;
+        }
+
+        private void Ext_comboBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            // 输入的新扩展名保存到设置文件
+            string ext = Ext_comboBox.Text.Trim().ToLower();
+            List<string> exts = GlobalClass.MainXml.GetFilterExts().ToList();
+            if (ext != "" && ext != "所有" && !exts.Contains(ext))
+            {
+                exts.Add(ext);
+                GlobalClass.MainXml.SaveFilterExts(exts.ToArray());
+                Ext_comboBox.Items.Add(ext);
+            }
+            RefreshList();
+        }
+
+        private void AdvFilter_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmAdvFilter f = new frmAdvFilter();
+            f.filter = filter;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                filter = f.filter;
+                RefreshList();
+            }
+            f.Dispose();
+        }
+        #endregion
+
+        #region 菜单
+        private void Exit_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void ShowForm(Form f)
+        {
+            f.ShowDialog(this);
+            f.Dispose();
+        }
+
+        private void History_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmHistroy());
+        }
+
+        private void Command_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmCommand());
+        }
+
+        private void Style_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmStyleSet());
+            LoadStyleColors();
+            exGrid1.Invalidate();
+        }
+
+        private void Font_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FontDialog fd = new FontDialog();
+            fd.Font = exGrid1.DefaultCellStyle.Font ?? exGrid1.Font;
+            if (fd.ShowDialog() == DialogResult.OK)
+            {
+                exGrid1.DefaultCellStyle.Font = fd.Font;
+                GlobalClass.MainXml.SaveGridStyle(exGrid1);
+            }
+            fd.Dispose();
+        }
+        #endregion
+
+        #region 收藏夹
+        private void FillFavoritesMenu()
+        {
+            while (Favorites_ToolStripMenuItem.DropDownItems.Count > 2) Favorites_ToolStripMenuItem.DropDownItems.RemoveAt(2);
+            for (int i = 0; i < GlobalClass.FavoritesLst.Count; i++)
+            {
+                NamePathClass np = GlobalClass.FavoritesLst[i];
+                int index = i;
+                ToolStripMenuItem item = new ToolStripMenuItem(np.Name) { ToolTipText = np.Path };
+                item.Click += (s, a) => OpenDir(np.Path);
+                item.DropDownItems.Add("打开", null, (s, a) => OpenDir(np.Path));
+                item.DropDownItems.Add("编辑...", null, (s, a) => EditFavorite(index));
+                item.DropDownItems.Add("删除", null, (s, a) => { GlobalClass.MainXml.DeleteFavorites(index); GlobalClass.MainXml.SaveSetXml(); FillFavoritesMenu(); });
+                item.DropDownItems.Add("上移", null, (s, a) => MoveFavorite(index, -1));
+                item.DropDownItems.Add("下移", null, (s, a) => MoveFavorite(index, 1));
+                Favorites_ToolStripMenuItem.DropDownItems.Add(item);
+            }
+        }
+
+        private void AddFavorites_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmAddFavorites f = new frmAddFavorites();
+            f.FavoritesValue = GlobalClass.Main_Current_DirPath;
+            f.FavoritesName = Path.GetFileName(GlobalClass.Main_Current_DirPath.TrimEnd(Path.DirectorySeparatorChar));
+            if (f.ShowDialog() == DialogResult.OK && GlobalClass.MainXml.AddPathFavorites(f.FavoritesValue, f.FavoritesName) > 0)
+            {
+                GlobalClass.MainXml.FillPathFavoritesData();
+                FillFavoritesMenu();
+            }
+            f.Dispose();
+        }
+
+        private void EditFavorite(int index)
+        {
+            frmAddFavorites f = new frmAddFavorites();
+            f.FavoritesValue = GlobalClass.FavoritesLst[index].Path;
+            f.FavoritesName = GlobalClass.FavoritesLst[index].Name;
+            f.FavoritesXh = GlobalClass.FavoritesLst[index].Xh;
+            if (f.ShowDialog() == DialogResult.OK && GlobalClass.MainXml.SaveFavorites(f.FavoritesValue, f.FavoritesName, index))
+            {
+                GlobalClass.MainXml.SaveSetXml();
+                FillFavoritesMenu();
+            }
+            f.Dispose();
+        }
+
+        /// <summary> 与相邻的收藏交换序号 </summary>
+        private void MoveFavorite(int index, int step)
+        {
+            int other = index + step;
+            if (other < 0 || other >= GlobalClass.FavoritesLst.Count) return;
+            NamePathClass a = GlobalClass.FavoritesLst[index], b = GlobalClass.FavoritesLst[other];
+            GlobalClass.MainXml.UpdateFavorXh(a.Path, b.Xh);
+            GlobalClass.MainXml.UpdateFavorXh(b.Path, a.Xh);
+            GlobalClass.MainXml.SaveSetXml();
+            GlobalClass.MainXml.FillPathFavoritesData();
+            FillFavoritesMenu();
+        }
+        #endregion
+
+        #region 标签
+        private void Tag_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmTag());
+            FillTagMenu();
+            exGrid1.Invalidate();
+        }
+
+        /// <summary> 每个标签一项:给选中的行加上或去掉标签, 以及按标签过滤 </summary>
+        private void FillTagMenu()
+        {
+            SetTag_ToolStripMenuItem.DropDownItems.Clear();
+            ClearTag_ToolStripMenuItem.DropDownItems.Clear();
+            TagFilter_ToolStripMenuItem.DropDownItems.Clear();
+            TagFilterLst.RemoveAll(t => !GlobalClass.MainTagNameDicts.ContainsKey(t));
+            foreach (var kv in GlobalClass.MainTagNameDicts)
+            {
+                short tagId = kv.Key;
+                SetTag_ToolStripMenuItem.DropDownItems.Add(kv.Value, null, (s, a) => SetSelectedTag(tagId, true));
+                ClearTag_ToolStripMenuItem.DropDownItems.Add(kv.Value, null, (s, a) => SetSelectedTag(tagId, false));
+                ToolStripMenuItem item = new ToolStripMenuItem(kv.Value) { Checked = TagFilterLst.Contains(tagId), CheckOnClick = true };
+                item.CheckedChanged += (s, a) =>
+                {
+                    if (((ToolStripMenuItem)s).Checked) TagFilterLst.Add(tagId); else TagFilterLst.Remove(tagId);
+                    TagFilter_ToolStripMenuItem.Text = "标签过滤:" + CommClass.GetSelectTagText(TagFilterLst);
+                    RefreshList();
+                };
+                TagFilter_ToolStripMenuItem.DropDownItems.Add(item);
+            }
+            TagFilter_ToolStripMenuItem.Text = "标签过滤:" + CommClass.GetSelectTagText(TagFilterLst);
+        }
+
+        private void SetSelectedTag(short tagId, bool addYn)
+        {
+            byte driverAscii = (byte)GlobalClass.Main_CurrentDriveLetter[0];
+            foreach (DataGridViewRow dr in exGrid1.SelectedRows)
+            {
+                MyFileInfoClass f = FileLst[dr.Index];
+                long key = Win32.Tolong(driverAscii, f.id);
+                FileDateTimeTagStruct st;
+                if (!GlobalClass.MainTagMftIdDicts.TryGetValue(key, out st))
+                {
+                    if (!addYn) continue;
+                    st = new FileDateTimeTagStruct();
+                    st.tagLst = new List<short>();
+                }
+                st.Createtime = CommClass.GetIntFromDate(f.FileCreationTime);
+                if (addYn && !st.tagLst.Contains(tagId)) st.tagLst.Add(tagId);
+                if (!addYn) st.tagLst.Remove(tagId);
+                if (st.tagLst.Count == 0) GlobalClass.MainTagMftIdDicts.Remove(key);
+                else GlobalClass.MainTagMftIdDicts[key] = st;
+            }
+            GlobalClass.MainXml.SaveFileTagBinaryData();
+            exGrid1.Invalidate();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvaZo;
+using Xunit;
+
+namespace MelvaZo.Tests
+{
+    /// <summary>
+    /// Starts the program's data the way Program.Main does, from a copy of the shipped data folder.
+    /// </summary>
+    public class AppFixture
+    {
+        public readonly string Root;
+
+        public AppFixture()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "melvazo-tests-" + Guid.NewGuid().ToString("N"));
+            string data = Path.Combine(Root, "data");
+            Directory.CreateDirectory(data);
+            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            foreach (string f in Directory.GetFiles(src)) File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
+            Environment.CurrentDirectory = Root;
+            xmlData.GetMainPath();
+            GlobalClass.MainXml = new xmlData();
+            GlobalClass.MainXml.Init();
+            GlobalClass.MainXml.FillPathFavoritesData();
+            GlobalClass.MainXml.FillTagDict(GlobalClass.MainXml.FileTag_GetInfos());
+            GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
+        }
+
+        /// <summary> A new empty folder under the fixture's root. </summary>
+        public string NewDir(string name)
+        {
+            string d = Path.Combine(Root, name + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        /// <summary> Calls a form's private handler, as the control's event would. </summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}
