@@ -44,6 +44,9 @@ namespace MelvaZo
         /// </summary>
         public static mftClass Main_Mft = new mftClass();
 
+        /// <summary> 查找的文件内容 </summary>
+        public static string FindContentStr = "";
+
         /// <summary> MFT标签文件 </summary>
         public static Dictionary<long, FileDateTimeTagStruct> MainTagMftIdDicts = new Dictionary<long, FileDateTimeTagStruct>();
         /// <summary>

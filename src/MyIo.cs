@@ -26,6 +26,106 @@ namespace MelvaZo
         /// </summary>
         public bool ShowChildYn = false;
 
+        /// <summary> 显示正在处理的文件 </summary>
+        public delegate void ShowFileNameDelegate(string info, string fileName);
+        public event ShowFileNameDelegate ShowFileNameEvent;
+        /// <summary> 一项工作结束 </summary>
+        public event Action FileWorkCompleted;
+        /// <summary> 粘贴时包括文件夹 </summary>
+        public bool PasteWithDirYn = false;
+        /// <summary> 只粘贴文件夹(不含文件) </summary>
+        public bool PasteOnlyDirYn = false;
+        /// <summary> 取消正在进行的工作 </summary>
+        public static bool CancelYn = false;
+
+        void ShowFileName(string info, string fileName)
+        {
+            if (ShowFileNameEvent != null) ShowFileNameEvent(info, fileName);
+        }
+
+        void WorkCompleted()
+        {
+            if (FileWorkCompleted != null) FileWorkCompleted();
+        }
+
+        /// <summary>
+        /// 删除文件和文件夹(全路径)
+        /// </summary>
+        /// <param name="showChildYn">是否显示了子孙目录,是则不能删除目录</param>
+        public void DeleteFile(List<string> paths, bool showChildYn, bool toRecyclerYn)
+        {
+            CancelYn = false;
+            List<string> errFile = new List<string>();
+            foreach (string FullPath in paths)
+            {
+                if (CancelYn) break;
+                ShowFileName("正在删除:", FullPath);
+                try
+                {
+                    if (File.Exists(FullPath))
+                    {
+                        if (toRecyclerYn)
+                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                        else
+                            File.Delete(FullPath);
+                    }
+                    else if (Directory.Exists(FullPath))
+                    {
+                        if (showChildYn)
+                            errFile.Add("选择显示子文件夹时不能删除目录!目录名称:" + FullPath);
+                        else if (toRecyclerYn)
+                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                        else
+                            Directory.Delete(FullPath, true);
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    errFile.Add("删除 " + FullPath + " 发生错误:" + ex.Message);
+                }
+            }
+            CommClass.ShowErrForm(errFile);
+            WorkCompleted();
+        }
+
+        /// <summary>
+        /// 移动文件(全路径)到目录 destPath, 忽略目录; 已存在时询问是否覆盖
+        /// </summary>
+        public void MoveFile(List<string> paths, string destPath)
+        {
+            CancelYn = false;
+            List<string> errPath = new List<string>();
+            bool AllYn = false;
+            bool OverWriteYn = false;
+            foreach (string FileFullPath in paths)
+            {
+                if (CancelYn) break;
+                if (!File.Exists(FileFullPath)) continue;
+                ShowFileName("正在移动:", FileFullPath);
+                try
+                {
+                    string FileName = Path.GetFileName(FileFullPath);
+                    string a = Path.Combine(destPath, FileName);
+                    if (File.Exists(a))
+                    {
+                        if (!AllYn)
+                        {
+                            OverWriteYn = Dialog_YN("已存在 " + FileName + ",是否覆盖", ref AllYn, true);
+                        }
+                        if (!OverWriteYn) continue;
+                        File.Delete(a);
+                    }
+                    File.Move(FileFullPath, a);
+                }
+                catch (Exception ex)
+                {
+                    errPath.Add("在移动 " + FileFullPath + " 时发生错误:" + ex.Message);
+                }
+            }
+            CommClass.ShowErrForm(errPath);
+            WorkCompleted();
+        }
+
         /// <summary>
         /// 删除grid中选择的文件
         /// </summary>
@@ -212,7 +312,7 @@ namespace MelvaZo
             foreach (char s in invalid)
             {
                 // Throws NullReferenceException if thePath is null.
-                if (thePath.Contains(s) && s != '\\')
+                if (thePath.Contains(s) && s != Path.DirectorySeparatorChar)
                 {
                     res = s;
                     break;
@@ -238,6 +338,7 @@ namespace MelvaZo
                 // a copy. GetClipBoardFileCut reads the first byte back.
                 byte[] bytes = new byte[] { (byte)(cutYn ? 2 : 5), 0, 0, 0 };
                 memo.Write(bytes, 0, bytes.Length);
+                memo.Position = 0;
                 data.SetData("Preferred DropEffect", memo);
                 Clipboard.SetDataObject(data);
             }
@@ -367,6 +468,7 @@ namespace MelvaZo
                 // Always pastes into the current main folder.
                 PasteFiles(GlobalClass.Main_Current_DirPath, files, cutYn);
             }
+            WorkCompleted();
         }
 
         //复制文件到指定目录
@@ -380,13 +482,15 @@ namespace MelvaZo
             bool AllYn = false;//返回的是都确认或取消
             bool OverWriteYn = false;
 
+            CancelYn = false;
             foreach (string fn in files)
             {
+                if (CancelYn) break;
                 if (File.Exists(fn))
                 {
-                    StartPasteFile(fn, destPath, ref AllYn, ref OverWriteYn, CutYn, errColl);
+                    if (!PasteOnlyDirYn) StartPasteFile(fn, destPath, ref AllYn, ref OverWriteYn, CutYn, errColl);
                 }
-                else if (Directory.Exists(fn))
+                else if (Directory.Exists(fn) && (PasteWithDirYn || PasteOnlyDirYn))
                 {
                     string dirName = Path.GetFileName(fn);
                     string destDir = Path.Combine(destPath, dirName);
@@ -405,6 +509,8 @@ namespace MelvaZo
         private void StartPasteFile(string fn, string destPath, ref bool allYn, ref bool OverWriteYn, bool CutYn, List<string> errColl)
         {
             bool PasteOk = false;
+            if (CancelYn) return;
+            ShowFileName("正在复制:", fn);
 
             try
             {
@@ -513,7 +619,7 @@ namespace MelvaZo
                 // Files are copied before subfolders; on a cut each source file is deleted but the
                 // emptied source folders are kept.
                 string[] files;
-                files = Directory.GetFiles(sourceFolder);
+                files = PasteOnlyDirYn ? new string[0] : Directory.GetFiles(sourceFolder);
                 foreach (string file in files)
                 {
                     if (File.Exists(file))
@@ -1109,6 +1215,37 @@ namespace MelvaZo
                 if (!GlobalClass.MainTagMftIdDicts.TryGetValue(key, out st) || !st.tagLst.Any(t => tags.Contains(t))) return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 选择多个文件, 取消时返回 null
+        /// </summary>
+        public static string[] OpenFiles()
+        {
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Multiselect = true;
+                return ofd.ShowDialog() == DialogResult.OK ? ofd.FileNames : null;
+            }
+        }
+
+        /// <summary>
+        /// 删除一个文件, 成功返回 null, 否则返回错误消息
+        /// </summary>
+        public static string MyDeleteFile(string path, bool toRecyclerYn)
+        {
+            try
+            {
+                if (toRecyclerYn)
+                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(path, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                else
+                    File.Delete(path);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return "删除 " + path + " 发生错误:" + ex.Message;
+            }
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace MelvaZo
 {
-    using MelvaZo.xmlData;
+    using static MelvaZo.xmlData;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -48,9 +48,22 @@ namespace MelvaZo
             // menuStrip1
             //
             System.Windows.Forms.ToolStripMenuItem file = new System.Windows.Forms.ToolStripMenuItem("文件(&F)");
-            file.DropDownItems.Add(MenuItem("退出(&X)", this.Exit_ToolStripMenuItem_Click));
+            file.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                MenuItem("新建文件夹...", this.NewDirs_ToolStripMenuItem_Click),
+                MenuItem("复制(Ctrl+C)", this.Copy_ToolStripMenuItem_Click),
+                MenuItem("剪切(Ctrl+X)", this.Cut_ToolStripMenuItem_Click),
+                MenuItem("粘贴(Ctrl+V)", this.Paste_ToolStripMenuItem_Click),
+                MenuItem("只粘贴文件夹", this.PasteDirs_ToolStripMenuItem_Click),
+                MenuItem("移动到...", this.Move_ToolStripMenuItem_Click),
+                MenuItem("删除(Del)", this.Delete_ToolStripMenuItem_Click),
+                MenuItem("永久删除(Shift+Del)", this.DeleteForever_ToolStripMenuItem_Click),
+                new System.Windows.Forms.ToolStripSeparator(),
+                MenuItem("退出(&X)", this.Exit_ToolStripMenuItem_Click) });
             System.Windows.Forms.ToolStripMenuItem edit = new System.Windows.Forms.ToolStripMenuItem("改名(&R)");
-            edit.DropDownItems.Add(MenuItem("改名历史记录", this.History_ToolStripMenuItem_Click));
+            edit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                MenuItem("执行改名", this.Rename_ToolStripMenuItem_Click, System.Windows.Forms.Keys.F2),
+                MenuItem("替换/插入文本...", this.Replace_ToolStripMenuItem_Click),
+                MenuItem("改名历史记录...", this.History_ToolStripMenuItem_Click) });
             System.Windows.Forms.ToolStripMenuItem filterMenu = new System.Windows.Forms.ToolStripMenuItem("过滤(&L)");
             filterMenu.DropDownItems.Add(MenuItem("高级过滤...", this.AdvFilter_ToolStripMenuItem_Click));
             this.Favorites_ToolStripMenuItem.DropDownItems.Add(MenuItem("收藏当前文件夹...", this.AddFavorites_ToolStripMenuItem_Click));
@@ -58,7 +71,16 @@ namespace MelvaZo
             System.Windows.Forms.ToolStripMenuItem tag = new System.Windows.Forms.ToolStripMenuItem("标签(&T)");
             tag.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { MenuItem("标签设置...", this.Tag_ToolStripMenuItem_Click), this.SetTag_ToolStripMenuItem, this.ClearTag_ToolStripMenuItem, this.TagFilter_ToolStripMenuItem });
             this.Tools_ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem("工具(&O)");
-            this.Tools_ToolStripMenuItem.DropDownItems.Add(MenuItem("常用命令...", this.Command_ToolStripMenuItem_Click));
+            this.Tools_ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                MenuItem("预览", this.Preview_ToolStripMenuItem_Click, System.Windows.Forms.Keys.F3),
+                MenuItem("图片另存为...", this.SaveAsPic_ToolStripMenuItem_Click),
+                MenuItem("查找文件内容...", this.FindContent_ToolStripMenuItem_Click),
+                new System.Windows.Forms.ToolStripSeparator(),
+                MenuItem("批量文件操作...", this.AdvFileIo_ToolStripMenuItem_Click),
+                MenuItem("文件属性...", this.FileAttributes_ToolStripMenuItem_Click),
+                MenuItem("文件夹备份...", this.FileBackup_ToolStripMenuItem_Click),
+                MenuItem("备用数据流...", this.AdsFiles_ToolStripMenuItem_Click),
+                MenuItem("常用命令...", this.Command_ToolStripMenuItem_Click) });
             this.Tools_ToolStripMenuItem.DropDownItems.Add(MenuItem("列表样式...", this.Style_ToolStripMenuItem_Click));
             this.Tools_ToolStripMenuItem.DropDownItems.Add(MenuItem("列表字体...", this.Font_ToolStripMenuItem_Click));
             this.File_ToolStripMenuItem = file;
@@ -89,6 +111,7 @@ namespace MelvaZo
             this.NameFilter_textBox.KeyDown += (s, a) => { if (a.KeyCode == System.Windows.Forms.Keys.Enter) this.RefreshList(); };
             this.FileType_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FileType_comboBox.SelectedIndexChanged += new System.EventHandler(this.Filter_Changed);
+            this.Logic_comboBox.Width = 90;
             this.Filter_toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.ShowExt_checkBox, this.ShowChild_checkBox, this.KeepHistory_checkBox, new System.Windows.Forms.ToolStripSeparator(),
                 new System.Windows.Forms.ToolStripLabel("扩展名"), this.Ext_comboBox, new System.Windows.Forms.ToolStripLabel("名称"), this.Logic_comboBox, this.NameFilter_textBox,
@@ -127,6 +150,7 @@ namespace MelvaZo
             this.Name = "frmMain";
             this.Text = "文件管理";
             this.Load += new System.EventHandler(this.frmMain_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.exGrid1)).EndInit();
             this.ResumeLayout(false);

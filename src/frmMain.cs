@@ -89,6 +89,7 @@ namespace MelvaZo
             Path_comboBox.Items.AddRange(GlobalClass.PathLst.ToArray());
             Path_comboBox.Text = thePath;
             SetCurrentDrive(thePath);
+            NewFileNameDict.Clear();
             RefreshList();
             return true;
         }
@@ -145,7 +146,6 @@ namespace MelvaZo
             if (sorter.SortDirection != 0) lst.Sort(sorter.CompareMyFileInfo);
             exGrid1.RowCount = 0;
             FileLst = lst;
-            NewFileNameDict.Clear();
             exGrid1.RowCount = FileLst.Count;
             exGrid1.Invalidate();
             Count_toolStripStatusLabel.Text = "共 " + FileLst.Count + " 项";
@@ -382,6 +382,221 @@ namespace MelvaZo
                 GlobalClass.MainXml.SaveGridStyle(exGrid1);
             }
             fd.Dispose();
+        }
+        #endregion
+
+        #region 文件操作
+        /// <summary> 选中行的全路径 </summary>
+        private List<string> SelectedPaths()
+        {
+            string[] files = myIo.GetSelectFiles(exGrid1);
+            return files == null ? new List<string>() : files.ToList();
+        }
+
+        /// <summary> 在进度窗口中运行一项工作, 之后刷新列表 </summary>
+        private void RunShowInfo(Action<frmShowInfo> start)
+        {
+            frmShowInfo f = new frmShowInfo();
+            f.Shown += (s, a) => start(f);
+            f.ShowDialog(this);
+            f.Dispose();
+            RefreshList();
+        }
+
+        private void DeleteFiles(bool toRecyclerYn)
+        {
+            List<string> paths = SelectedPaths();
+            if (paths.Count == 0)
+            {
+                MessageBox.Show("请选择要删除的文件(选择整行)!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            bool AllYn = false;
+            if (!MyIo.Dialog_YN("将要删除 " + paths.Count + " 个文件或文件夹,是否要继续?", ref AllYn, false)) return;
+            RunShowInfo(f => f.DeleteFiles(paths, myIo.ShowChildYn, toRecyclerYn));
+        }
+
+        private void Delete_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DeleteFiles(true);
+        }
+
+        private void DeleteForever_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DeleteFiles(false);
+        }
+
+        private void Move_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            List<string> paths = SelectedPaths();
+            if (paths.Count == 0) return;
+            string dest = MyIo.SelectPath();
+            if (dest != null) RunShowInfo(f => f.MoveFile(dest, paths));
+        }
+
+        private void Copy_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            myIo.CopyFileToClipboard(myIo.GetSelectFiles(exGrid1), false);
+        }
+
+        private void Cut_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            myIo.CopyFileToClipboard(myIo.GetSelectFiles(exGrid1), true);
+        }
+
+        private void Paste_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RunShowInfo(f => { f.PasteWithDirYn = true; f.PasteFiles(); });
+        }
+
+        private void PasteDirs_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RunShowInfo(f => { f.PasteOnlyDirYn = true; f.PasteOnlyDirs(); });
+        }
+
+        private void NewDirs_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Form f = new Form { Text = "新建文件夹(每行一个名称)", Width = 400, Height = 300, StartPosition = FormStartPosition.CenterParent };
+            TextBox box = new TextBox { Multiline = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Both, AcceptsReturn = true };
+            Button ok = new Button { Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            f.Controls.Add(box);
+            f.Controls.Add(ok);
+            if (f.ShowDialog(this) == DialogResult.OK)
+            {
+                myIo.CreateDirs(CommClass.GetStrLinesArray(box.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"), true), GlobalClass.Main_Current_DirPath);
+                RefreshList();
+            }
+            f.Dispose();
+        }
+
+        private void frmMain_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (exGrid1.IsCurrentCellInEditMode || !exGrid1.Focused) return;
+            if (e.KeyCode == Keys.Delete)
+            {
+                DeleteFiles(!e.Shift);
+                e.Handled = true;
+            }
+            else if (e.Control && e.KeyCode == Keys.C) Copy_ToolStripMenuItem_Click(sender, e);
+            else if (e.Control && e.KeyCode == Keys.X) Cut_ToolStripMenuItem_Click(sender, e);
+            else if (e.Control && e.KeyCode == Keys.V) Paste_ToolStripMenuItem_Click(sender, e);
+        }
+        #endregion
+
+        #region 改名, 工具窗口, 预览
+        private void Rename_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            exGrid1.EndEdit();
+            Dictionary<string, string> renameDirs;
+            myIo.ReName(FileLst, NewFileNameDict, ShowExt_checkBox.Checked, KeepHistory_checkBox.Checked, out renameDirs);
+            RefreshList();
+        }
+
+        private void Replace_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmReplace f = new frmReplace();
+            f.theGrid = exGrid1;
+            ShowForm(f);
+        }
+
+        private void AdvFileIo_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmAdvFileIo());
+            RefreshList();
+        }
+
+        private void FileAttributes_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmFileAttributes());
+            RefreshList();
+        }
+
+        private void FileBackup_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmFileBackup());
+        }
+
+        private void AdsFiles_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(new frmAdsFiles());
+        }
+
+        private void FindContent_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmFindContent fc = new frmFindContent();
+            if (fc.ShowDialog(this) == DialogResult.OK)
+            {
+                // 查找当前列表中的文件, 列表只留下找到的文件
+                frmShowInfo f = new frmShowInfo();
+                f.FileLst = FileLst.Where(a => !a.DirYn).ToList();
+                FileLst = new List<MyFileInfoClass>();
+                exGrid1.RowCount = 0;
+                f.Shown += (s, a) => f.FindFileContent(FileLst, exGrid1, fc.FindOneYn, fc.extYn, fc.extDict, fc.Size_Max, fc.Size_Min, fc.IgnoreCaseYn, fc.SpaceSeparatorYn);
+                f.ShowDialog(this);
+                f.Dispose();
+                Count_toolStripStatusLabel.Text = "找到 " + FileLst.Count + " 项";
+            }
+            fc.Dispose();
+        }
+
+        /// <summary> 当前行的文件, 没有或是目录时为 null </summary>
+        private string CurrentFile()
+        {
+            if (exGrid1.CurrentRow == null || exGrid1.CurrentRow.Index >= FileLst.Count) return null;
+            MyFileInfoClass f = FileLst[exGrid1.CurrentRow.Index];
+            return f.DirYn ? null : (myIo.ShowChildYn ? GlobalClass.Main_Mft.MftFiles.GetPath(f) + f.FileName : MyIo.GetFullPath(f));
+        }
+
+        private void Preview_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string path = CurrentFile();
+            if (path == null) return;
+            string ext = Path.GetExtension(path).TrimStart('.').ToLower();
+            try
+            {
+                if (MyIo.FileIsPic(ext))
+                {
+                    PrintPreviewForm f = new PrintPreviewForm();
+                    f.img = Image.FromFile(path);
+                    f.StartSet();
+                    f.ShowDialog(this);
+                    f.img.Dispose();
+                    f.Dispose();
+                }
+                else if (VideoExts.Contains(ext))
+                {
+                    frmViewVideo f = new frmViewVideo();
+                    f.LoadViedo(path);
+                    ShowForm(f);
+                }
+                else
+                {
+                    frmPrview f = new frmPrview();
+                    f.SetText(File.ReadAllText(path));
+                    ShowForm(f);
+                }
+            }
+            catch (Exception ex)
+            {
+                CommClass.ShowErrDialog(ex);
+            }
+        }
+
+        static readonly HashSet<string> VideoExts = new HashSet<string> { "avi", "mp4", "wmv", "mkv", "mov", "mpg", "mpeg", "flv", "rmvb", "3gp", "asf" };
+
+        private void SaveAsPic_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string path = CurrentFile();
+            if (path == null || !MyIo.FileIsPic(Path.GetExtension(path).TrimStart('.').ToLower())) return;
+            try
+            {
+                using (Image img = Image.FromFile(path)) MyIo.SaveAsPic(img, 90);
+                RefreshList();
+            }
+            catch (Exception ex)
+            {
+                CommClass.ShowErrDialog(ex);
+            }
         }
         #endregion
 

@@ -606,7 +606,7 @@ namespace MelvaZo {
                     if ((col.ReadOnly == false) && (col.Visible == true))
                     {
                         this.Cols_ToolStripComboBox.Items.Add(col.HeaderText);
-                        ColNames.Add(col.DataPropertyName);
+                        ColNames.Add(col.Name);
                     }
                 }
             }

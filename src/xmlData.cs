@@ -129,6 +129,30 @@ namespace MelvaZo
             SaveSetXml();
         }
         #endregion
+        #region 全文检索的扩展名  存储位置： 设置文件 [IFilterExt] 节点
+        public List<ExtTypeYnClass> GetIFilterExt()
+        {
+            List<ExtTypeYnClass> lst = new List<ExtTypeYnClass>();
+            XElement el = SetXml.Element("IFilterExt");
+            if (el == null) return lst;
+            foreach (XElement e in el.Elements())
+            {
+                lst.Add(new ExtTypeYnClass(e.Element("e").GetElementValue(), e.Element("t").GetElementValue(), (bool)e.Element("c")));
+            }
+            return lst;
+        }
+        public void SaveIFilterExt(List<ExtTypeYnClass> extLst)
+        {
+            XElement el = SetXml.Element("IFilterExt");
+            if (el == null) { el = new XElement("IFilterExt"); SetXml.Add(el); }
+            el.RemoveAll();
+            foreach (ExtTypeYnClass ext in extLst)
+            {
+                el.Add(new XElement("v", new XElement("e", ext.ext), new XElement("t", ext.FileType), new XElement("c", ext.Checked)));
+            }
+            SaveSetXml();
+        }
+        #endregion
         #region 路径收藏夹设置,添加收藏XML  存储于  data\setData.xml [PathFavorites]节点
         /// <summary>
         /// 添加路径收藏到 xml文件。返回xh if (thePath, Name,) 加入成功。

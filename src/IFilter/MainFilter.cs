@@ -12,7 +12,7 @@ namespace IFilter
     {
         //加载 全文检索DLL
         [DllImport("query.dll", EntryPoint = "LoadIFilter", CharSet = CharSet.Unicode)]
-        private static extern int LoadIFilter(String pwcsPath, [MarshalAs(UnmanagedType.IUnknown)] object pUnkOuter, ref IFilter ppIUnk);
+        private static extern int LoadIFilter(String pwcsPath, [MarshalAs(UnmanagedType.IUnknown)] object pUnkOuter, out IFilter ppIUnk);
 
         //加载对象
         private static IFilter loadIFilter(string filename)
@@ -21,7 +21,7 @@ namespace IFilter
             IFilter filter = null;
             // The filter is picked from the file's type; a zero HRESULT means success, and no
             // outer object is used.
-            int hResult = LoadIFilter(filename, oOuter, ref filter);
+            int hResult = LoadIFilter(filename, oOuter, out filter);
             if (hResult == 0)
                 return filter;
             else
