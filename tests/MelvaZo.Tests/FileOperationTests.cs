@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvaZo.Tests
+{
+    [Collection("app")]
+    public class FileOperationTests
+    {
+        readonly AppFixture app;
+        public FileOperationTests(AppFixture app) { this.app = app; }
+
+        static void Select(frmMain f, params string[] names)
+        {
+            f.exGrid1.ClearSelection();
+            for (int i = 0; i < f.exGrid1.RowCount; i++)
+                if (names.Contains((string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value)) f.exGrid1.Rows[i].Selected = true;
+        }
+
+        static string[] Names(frmMain f)
+        {
+            return Enumerable.Range(0, f.exGrid1.RowCount).Select(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void DeleteAsksOnceAndCancelKeepsFiles()
+        {
+            string dir = app.NewDir("del");
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+            Directory.CreateDirectory(Path.Combine(dir, "d"));
+            File.WriteAllText(Path.Combine(dir, "keep.txt"), "k");
+            using (frmMain f = new frmMain())
+            using (Dialogs d = new Dialogs(false))
+            {
+                f.OpenDir(dir);
+                Select(f, "a.txt", "b.txt", "d");
+                AppFixture.Call(f, "DeleteFiles", false);
+                Assert.Equal(4, f.exGrid1.RowCount);
+                Assert.Contains("3", d.All);
+                d.Answer = true;
+                AppFixture.Call(f, "DeleteFiles", false);
+                Assert.Equal(2, d.Seen.Count);
+                Assert.Equal(new[] { "keep.txt" }, Names(f));
+                Assert.False(Directory.Exists(Path.Combine(dir, "d")));
+            }
+        }
+
+        [Fact]
+        public void MoveAsksBeforeOverwriting()
+        {
+            string dir = app.NewDir("mv"), dest = app.NewDir("mvdest");
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "new");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+            File.WriteAllText(Path.Combine(dest, "a.txt"), "old");
+            var io = new MyIo();
+            using (Dialogs d = new Dialogs(true))
+            {
+                io.MoveFile(new List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt") }, dest + Path.DirectorySeparatorChar);
+                Assert.Contains("a.txt", d.All);
+            }
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dest, "a.txt")));
+            Assert.True(File.Exists(Path.Combine(dest, "b.txt")));
+            Assert.Empty(Directory.GetFiles(dir));
+        }
+
+        [Fact]
+        public void CopyCutAndPasteThroughTheClipboard()
+        {
+            string src = app.NewDir("cp"), dest = app.NewDir("cpdest"), dirs = app.NewDir("cpdirs");
+            File.WriteAllText(Path.Combine(src, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(src, "d", "e"));
+            File.WriteAllText(Path.Combine(src, "d", "in.txt"), "i");
+            using (frmMain f = new frmMain())
+            using (Dialogs d = new Dialogs(true))
+            {
+                f.OpenDir(src);
+                Select(f, "a.txt", "d");
+                AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
+                Assert.False(MyIo.GetClipBoardFileCut());
+                f.OpenDir(dest);
+                AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
+                Assert.Equal(new[] { "a.txt", "d" }, Names(f));
+                Assert.True(File.Exists(Path.Combine(dest, "d", "in.txt")));
+                Assert.True(File.Exists(Path.Combine(src, "a.txt")));
+
+                f.OpenDir(dirs);
+                AppFixture.Call(f, "PasteDirs_ToolStripMenuItem_Click", null, null);
+                Assert.Equal(new[] { "d" }, Names(f));
+                Assert.True(Directory.Exists(Path.Combine(dirs, "d", "e")));
+                Assert.Empty(Directory.GetFiles(Path.Combine(dirs, "d")));
+
+                f.OpenDir(src);
+                Select(f, "a.txt");
+                AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
+                AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
+                Assert.Contains("a - 副本.txt", Names(f));
+
+                Select(f, "a.txt");
+                AppFixture.Call(f, "Cut_ToolStripMenuItem_Click", null, null);
+                Assert.True(MyIo.GetClipBoardFileCut());
+                f.OpenDir(dirs);
+                AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
+                Assert.Contains("a.txt", Names(f));
+                Assert.False(File.Exists(Path.Combine(src, "a.txt")));
+            }
+        }
+
+        [Fact]
+        public void NewFoldersListTheBadName()
+        {
+            string dir = app.NewDir("nd");
+            using (Dialogs d = new Dialogs(true))
+            {
+                new MyIo().CreateDirs(CommClass.GetStrLinesArray("a\r\nb" + Path.DirectorySeparatorChar + "c\r\n" + new string('x', 300), true), dir);
+                Assert.Contains(new string('x', 300), d.All);
+            }
+            Assert.True(Directory.Exists(Path.Combine(dir, "a")));
+            Assert.True(Directory.Exists(Path.Combine(dir, "b", "c")));
+            Assert.Equal(2, Directory.GetDirectories(dir).Length);
+        }
+    }
+}
