@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvaZo.Tests
+{
+    /// <summary>
+    /// An NTFS volume made by stubs/ntfs/mount-volume.sh (mkntfs and ntfs-3g), holding files, two
+    /// folders, a hard link and two alternate data streams.
+    /// </summary>
+    public class NtfsVolume : IDisposable
+    {
+        public readonly string Mount, Image;
+
+        public static string Run(string cmd)
+        {
+            var p = Process.Start(new ProcessStartInfo("bash", "-c \"" + cmd.Replace("\"", "\\\"") + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            if (p.ExitCode != 0) throw new Exception(cmd + ": " + output);
+            return output;
+        }
+
+        public NtfsVolume()
+        {
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            Image = Path.Combine(Path.GetTempPath(), "melvazo-vol-" + id + ".img");
+            Mount = Path.Combine(Path.GetTempPath(), "melvazo-ntfs-" + id);
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ntfs/mount-volume.sh"));
+            Run("bash '" + script + "' '" + Image + "' '" + Mount + "' 16M && cd '" + Mount + "' && mkdir d1 d2 && printf hello > a.txt" +
+                " && head -c 100000 /dev/urandom > d1/big.bin && ln a.txt d2/link.txt && printf '[ZoneTransfer]' > 'a.txt:Zone.Identifier'" +
+                " && printf small > 'a.txt:note' && head -c 3000 /dev/urandom > 'd1/big.bin:secret' && sync");
+        }
+
+        public string P(params string[] parts) { return Path.Combine(new[] { Mount }.Concat(parts).ToArray()); }
+
+        public void Dispose()
+        {
+            try { Run("umount '" + Mount + "'; rm -f '" + Image + "'"); } catch (Exception) { }
+        }
+    }
+
+    [Collection("app")]
+    public class NtfsTests : IClassFixture<NtfsVolume>
+    {
+        readonly AppFixture app;
+        readonly NtfsVolume vol;
+        public NtfsTests(AppFixture app, NtfsVolume vol) { this.app = app; this.vol = vol; }
+
+        static int Inode(string path)
+        {
+            MyFileInfoClass f = new MyFileInfoClass();
+            Win32.GetFileInformation(path, ref f);
+            return f.id;
+        }
+
+        [Fact]
+        public void ReaderFindsRecordsNamesParentsSizesTimesAndHardLinks()
+        {
+            MftDataRead mdr = new MftDataRead();
+            var files = mdr.ReadAllFiles(new DriveInfo(vol.Mount));
+            var a = files.Single(f => f.FileName == "a.txt");
+            var link = files.Single(f => f.FileName == "link.txt");
+            var d1 = files.Single(f => f.FileName == "d1");
+            var big = files.Single(f => f.FileName == "big.bin");
+            Assert.Equal(Inode(vol.P("a.txt")), a.id);
+            Assert.Equal(5, a.ParentId);
+            Assert.Equal(a.id, link.id);
+            Assert.Equal(Inode(vol.P("d2")), link.ParentId);
+            Assert.Contains(a.id, mdr.HardLinkIds);
+            Assert.DoesNotContain(big.id, mdr.HardLinkIds);
+            Assert.True(d1.DirYn);
+            Assert.Equal(d1.id, big.ParentId);
+            Assert.Equal(100000, big.FileSize);
+            Assert.Equal(5, a.FileSize);
+            Assert.True(Math.Abs((File.GetLastWriteTime(vol.P("d1", "big.bin")) - big.FileWriteTime).TotalSeconds) < 2);
+            Assert.True(Math.Abs((DateTime.Now - big.FileCreationTime).TotalMinutes) < 10);
+        }
+
+        [Fact]
+        public void ReaderListsResidentAndNonResidentStreamsAndReadsThem()
+        {
+            MftDataRead mdr = new MftDataRead();
+            mdr.AdsNotName = "Zone.Identifier,encryptable";
+            var ads = mdr.ReadAdsFiles(new DriveInfo(vol.Mount));
+            var note = Assert.Single(ads[Inode(vol.P("a.txt"))]);
+            Assert.Equal("note", note.Name);
+            Assert.Equal("small", Encoding.ASCII.GetString(note.Data));
+            var secret = Assert.Single(ads[Inode(vol.P("d1", "big.bin"))]);
+            Assert.Equal(3000, secret.Size);
+            Assert.NotEmpty(secret.dsoLst);
+            Assert.True(mdr.OpenDisk(new DriveInfo(vol.Mount)));
+            Assert.Equal(File.ReadAllBytes(vol.P("d1", "big.bin:secret")), mdr.ByteDataToMemory(secret.dsoLst, (int)secret.Size).ToArray());
+            string saved = Path.Combine(app.NewDir("ads"), "secret.bin");
+            Assert.True(mdr.SaveDataToFile(secret.dsoLst, (int)secret.Size, saved));
+            Assert.Equal(File.ReadAllBytes(vol.P("d1", "big.bin:secret")), File.ReadAllBytes(saved));
+            Assert.False(new MftDataRead().OpenDisk(new DriveInfo(app.Root)));
+        }
+
+        [Fact]
+        public void MainWindowShowsMftIdsAndSubFolders()
+        {
+            using (frmMain f = new frmMain())
+            {
+                f.OpenDir(vol.Mount);
+                for (int i = 0; i < 200 && !GlobalClass.Main_Mft.MftFiles.FillDataYn; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Application.DoEvents();
+                Assert.True(GlobalClass.Main_Mft.MftFiles.FillDataYn);
+                int row = Enumerable.Range(0, f.exGrid1.RowCount).Single(r => (string)f.exGrid1.Rows[r].Cells["Col_OldFileName"].Value == "a.txt");
+                Assert.Equal(string.Format("{0:X8}", Inode(vol.P("a.txt"))), f.exGrid1.Rows[row].Cells["Col_Id"].Value);
+
+                f.ShowChild_checkBox.Checked = true;
+                var rows = Enumerable.Range(0, f.exGrid1.RowCount).ToDictionary(r => (string)f.exGrid1.Rows[r].Cells["Col_OldFileName"].Value, r => (string)f.exGrid1.Rows[r].Cells["Col_Path"].Value);
+                Assert.Equal(vol.P("d1") + Path.DirectorySeparatorChar, rows["big.bin"]);
+                Assert.Equal(vol.P("d2") + Path.DirectorySeparatorChar, rows["link.txt"]);
+                Assert.Equal(vol.Mount + Path.DirectorySeparatorChar, rows["d1"]);
+                f.ShowChild_checkBox.Checked = false;
+            }
+        }
+    }
+}
