@@ -59,7 +59,7 @@ namespace MelvaZo
             FileType_comboBox.ComboBox.ValueMember = "DataValue";
             Logic_comboBox.SelectedIndex = 0;
             string[] args = Environment.GetCommandLineArgs();
-            OpenDir(args.Length > 1 ? args[1] : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
+            OpenDir(args.Length > 1 && Directory.Exists(args[1]) ? args[1] : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -192,7 +192,7 @@ namespace MelvaZo
             {
                 int n = 0;
                 try { n = mft.GetFiles(drive); } catch (Exception) { }
-                if (GlobalClass.mft_StopYn || IsDisposed) return;
+                if (GlobalClass.mft_StopYn || IsDisposed || !IsHandleCreated) return;
                 BeginInvoke(new Action(() =>
                 {
                     if (mft != GlobalClass.Main_Mft.MftFiles) return;

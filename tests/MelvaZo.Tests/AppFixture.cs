@@ -38,6 +38,15 @@ namespace MelvaZo.Tests
             return d;
         }
 
+        /// <summary> The main window, shown as the program shows it. </summary>
+        public static frmMain Main()
+        {
+            frmMain f = new frmMain();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
         /// <summary> Calls a form's private handler, as the control's event would. </summary>
         public static object Call(object target, string method, params object[] args)
         {
@@ -47,4 +56,16 @@ namespace MelvaZo.Tests
 
     [CollectionDefinition("app")]
     public class AppCollection : ICollectionFixture<AppFixture> { }
+}
+
+namespace MelvaZo.Tests
+{
+    static class FormExt
+    {
+        /// <summary> A private control or field of a form. </summary>
+        public static T Get<T>(this object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
+        }
+    }
 }

@@ -53,8 +53,10 @@ namespace MelvaZo.Tests
                 {
                     act = () =>
                     {
-                        lock (Seen) Seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                        f.Close();
+                        lock (Seen) Seen.Add(f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        string[] texts = Answer ? new[] { "Yes", "OK" } : new[] { "No", "Cancel" };
+                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text.Replace("&", "")));
+                        if (yes != null) yes.PerformClick(); else f.Close();
                     };
                 }
                 else if (Other != null)

@@ -32,7 +32,7 @@ namespace MelvaZo.Tests
             File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
             Directory.CreateDirectory(Path.Combine(dir, "d"));
             File.WriteAllText(Path.Combine(dir, "keep.txt"), "k");
-            using (frmMain f = new frmMain())
+            using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(false))
             {
                 f.OpenDir(dir);
@@ -73,7 +73,7 @@ namespace MelvaZo.Tests
             File.WriteAllText(Path.Combine(src, "a.txt"), "a");
             Directory.CreateDirectory(Path.Combine(src, "d", "e"));
             File.WriteAllText(Path.Combine(src, "d", "in.txt"), "i");
-            using (frmMain f = new frmMain())
+            using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(true))
             {
                 f.OpenDir(src);

@@ -24,7 +24,7 @@ namespace MelvaZo.Tests
             File.WriteAllBytes(Path.Combine(dir, "b.bin"), new byte[3000]);
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllText(Path.Combine(dir, "sub", "c.txt"), "x");
-            using (frmMain f = new frmMain())
+            using (frmMain f = AppFixture.Main())
             {
                 Assert.True(f.OpenDir(dir));
                 Assert.Equal(3, f.exGrid1.RowCount);

@@ -104,7 +104,7 @@ namespace MelvaZo.Tests
         [Fact]
         public void MainWindowShowsMftIdsAndSubFolders()
         {
-            using (frmMain f = new frmMain())
+            using (frmMain f = AppFixture.Main())
             {
                 f.OpenDir(vol.Mount);
                 for (int i = 0; i < 200 && !GlobalClass.Main_Mft.MftFiles.FillDataYn; i++)

@@ -1,0 +1,108 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvaZo.Tests
+{
+    [Collection("app")]
+    public class RenameTests
+    {
+        readonly AppFixture app;
+        public RenameTests(AppFixture app) { this.app = app; }
+
+        static int Row(exGrid g, string col, string value)
+        {
+            return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[col].Value == value);
+        }
+
+        static string[] Col(exGrid g, string col)
+        {
+            return Enumerable.Range(0, g.RowCount).Select(r => (string)g.Rows[r].Cells[col].Value).ToArray();
+        }
+
+        [Fact]
+        public void TypedNamesRenameKeepExtensionAndGoToHistory()
+        {
+            string dir = app.NewDir("rn");
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+            File.WriteAllText(Path.Combine(dir, "taken.txt"), "t");
+            Directory.CreateDirectory(Path.Combine(dir, "d"));
+            using (frmMain f = AppFixture.Main())
+            using (Dialogs d = new Dialogs(true))
+            {
+                f.OpenDir(dir);
+                f.ShowExt_checkBox.Checked = false;
+                exGrid g = f.exGrid1;
+                g.Rows[Row(g, "Col_OldFileName", "a")].Cells["Col_NewFileName"].Value = "x";
+                g.Rows[Row(g, "Col_OldFileName", "b")].Cells["Col_NewFileName"].Value = "taken";
+                g.Rows[Row(g, "Col_OldFileName", "d")].Cells["Col_NewFileName"].Value = "e";
+                AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
+                Assert.Contains("taken.txt", d.All);
+                Assert.True(File.Exists(Path.Combine(dir, "x.txt")));
+                Assert.True(Directory.Exists(Path.Combine(dir, "e")));
+                Assert.True(File.Exists(Path.Combine(dir, "b.txt")));
+
+                frmHistroy h = new frmHistroy();
+                h.Show();
+                exGrid hg = h.Get<exGrid>("exGrid1");
+                Assert.Contains("a.txt", Col(hg, "Col_OldFileName"));
+                Assert.Contains("d" + Path.DirectorySeparatorChar, Col(hg, "Col_OldFileName"));
+                Assert.All(Col(hg, "Col_Path"), p => Assert.Equal(dir + Path.DirectorySeparatorChar, p));
+                hg.ClearSelection();
+                hg.Rows[Row(hg, "Col_OldFileName", "a.txt")].Selected = true;
+                AppFixture.Call(h, "RestoreName");
+                Assert.True(File.Exists(Path.Combine(dir, "a.txt")));
+                Assert.DoesNotContain("a.txt", Col(hg, "Col_OldFileName"));
+                hg.Rows[0].Selected = true;
+                int before = hg.RowCount;
+                AppFixture.Call(h, "DeleteData");
+                Assert.Equal(before - 1, hg.RowCount);
+                AppFixture.Call(h, "Clear_ToolStripButton_Click", null, null);
+                Assert.Equal(0, hg.RowCount);
+                h.Close();
+            }
+        }
+
+        [Fact]
+        public void ReplaceDialogNumbersInsertsAndReplacesFromTheRight()
+        {
+            string dir = app.NewDir("rp");
+            foreach (string n in new[] { "a.txt", "b.txt", "c.txt" }) File.WriteAllText(Path.Combine(dir, n), n);
+            using (frmMain f = AppFixture.Main())
+            {
+                f.OpenDir(dir);
+                frmReplace r = new frmReplace();
+                r.theGrid = f.exGrid1;
+                r.Show();
+                r.Get<CheckBox>("checkBox_Replace").Checked = true;
+                r.Get<TextBox>("textBox_Replace").Text = "x_{xh,1,3}";
+                AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
+                Assert.Equal(new[] { "x_001", "x_002", "x_003" }, Col(f.exGrid1, "Col_NewFileName"));
+
+                r = new frmReplace();
+                r.theGrid = f.exGrid1;
+                r.Show();
+                r.Get<RadioButton>("AddradioButton").Checked = true;
+                r.Get<RadioButton>("radioButton_Add_Left").Checked = true;
+                r.Get<TextBox>("textBox_Add").Text = "p";
+                AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
+                Assert.Equal("px_001", Col(f.exGrid1, "Col_NewFileName")[0]);
+
+                r = new frmReplace();
+                r.theGrid = f.exGrid1;
+                r.Show();
+                r.Get<RadioButton>("Repl_RadioButton").Checked = true;
+                r.Get<CheckBox>("checkBox_Replace").Checked = true;
+                r.Get<RadioButton>("radioButton_SelectTxt").Checked = true;
+                r.Get<RadioButton>("radioButton_Direction_Right").Checked = true;
+                r.Get<NumericUpDown>("numericUpDown_Start").Value = 2;
+                r.Get<NumericUpDown>("numericUpDown_End").Value = 3;
+                r.Get<TextBox>("textBox_Replace").Text = "Z";
+                AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
+                Assert.Equal("px_Z1", Col(f.exGrid1, "Col_NewFileName")[0]);
+            }
+        }
+    }
+}
