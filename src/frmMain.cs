@@ -609,14 +609,26 @@ namespace MelvaZo
                 NamePathClass np = GlobalClass.FavoritesLst[i];
                 int index = i;
                 ToolStripMenuItem item = new ToolStripMenuItem(np.Name) { ToolTipText = np.Path };
-                item.Click += (s, a) => OpenDir(np.Path);
-                item.DropDownItems.Add("打开", null, (s, a) => OpenDir(np.Path));
+                item.Click += (s, a) => OpenFavorite(index);
+                item.DropDownItems.Add("打开", null, (s, a) => OpenFavorite(index));
                 item.DropDownItems.Add("编辑...", null, (s, a) => EditFavorite(index));
-                item.DropDownItems.Add("删除", null, (s, a) => { GlobalClass.MainXml.DeleteFavorites(index); GlobalClass.MainXml.SaveSetXml(); FillFavoritesMenu(); });
+                item.DropDownItems.Add("删除", null, (s, a) => DeleteFavorite(index));
                 item.DropDownItems.Add("上移", null, (s, a) => MoveFavorite(index, -1));
                 item.DropDownItems.Add("下移", null, (s, a) => MoveFavorite(index, 1));
                 Favorites_ToolStripMenuItem.DropDownItems.Add(item);
             }
+        }
+
+        private void OpenFavorite(int index)
+        {
+            OpenDir(GlobalClass.FavoritesLst[index].Path);
+        }
+
+        private void DeleteFavorite(int index)
+        {
+            GlobalClass.MainXml.DeleteFavorites(index);
+            GlobalClass.MainXml.SaveSetXml();
+            FillFavoritesMenu();
         }
 
         private void AddFavorites_ToolStripMenuItem_Click(object sender, EventArgs e)

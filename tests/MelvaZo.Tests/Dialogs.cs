@@ -53,7 +53,9 @@ namespace MelvaZo.Tests
                 {
                     act = () =>
                     {
-                        lock (Seen) Seen.Add(f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        // Mono's message box draws its text, kept in a field of the form
+                        var texts0 = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f));
+                        lock (Seen) Seen.Add(f.Text + " " + string.Join(" ", texts0.Concat(f.Controls.Cast<Control>().Select(c => c.Text))));
                         string[] texts = Answer ? new[] { "Yes", "OK" } : new[] { "No", "Cancel" };
                         Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text.Replace("&", "")));
                         if (yes != null) yes.PerformClick(); else f.Close();
