@@ -137,7 +137,8 @@ namespace MelvaZo
                 CommClass.ShowErrDialog(ex);
                 return;
             }
-            lst = lst.Where(f => f.DirYn || FileFilterYn(f)).ToList();
+            // 目录只按标签过滤
+            lst = lst.Where(f => f.DirYn ? TagFilterLst.Count == 0 || MyIo.FilterYn(new FilterDataStruct { tagFilterYn = true }, f, null, TagFilterLst) : FileFilterYn(f)).ToList();
             myIo.ShowChildYn = ShowChild_checkBox.Checked && mft.FillDataYn;
             if (mft.FillDataYn && !myIo.ShowChildYn && mft.GetDir(GlobalClass.Main_Current_DirPath) != null)
             {
@@ -167,7 +168,7 @@ namespace MelvaZo
         }
 
         FilterDataStruct filter = new FilterDataStruct();
-        List<short> TagFilterLst = new List<short>();
+        internal List<short> TagFilterLst = new List<short>();
         #endregion
 
         #region NTFS 索引

@@ -127,3 +127,95 @@ namespace MelvaZo.Tests
         }
     }
 }
+
+namespace MelvaZo.Tests
+{
+    [Collection("app")]
+    public class TagTests : IClassFixture<NtfsVolume>
+    {
+        readonly NtfsVolume vol;
+        public TagTests(NtfsVolume vol) { this.vol = vol; }
+
+        static int Row(exGrid g, string name)
+        {
+            return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[g.Columns[0].Name].Value == name);
+        }
+
+        /// <summary> Runs frmTag from the main window's menu with the given steps. </summary>
+        static void InTagWindow(frmMain f, Dialogs d, Action<frmTag> steps)
+        {
+            d.Other = form =>
+            {
+                frmTag t = form as frmTag;
+                if (t == null) return false;
+                steps(t);
+                t.Close();
+                return true;
+            };
+            AppFixture.Call(f, "Tag_ToolStripMenuItem_Click", null, null);
+        }
+
+        [Fact]
+        public void TagsAreEditedSetShownFilteredAndKept()
+        {
+            File.WriteAllText(vol.P("b.txt"), "b");
+            using (frmMain f = AppFixture.Main())
+            using (Dialogs d = new Dialogs(true))
+            {
+                f.OpenDir(vol.Mount);
+                InTagWindow(f, d, t =>
+                {
+                    TreeView tree = t.Get<TreeView>("TagTreeView");
+                    exGrid g = t.Get<exGrid>("exGrid_Tag");
+                    tree.SelectedNode = tree.Nodes[0];
+                    AppFixture.Call(t, "Add", 2);
+                    g.Rows[0].Cells[0].Value = "工作";
+                    g.Rows[1].Cells[0].Value = "闲置";
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    AppFixture.Call(t, "Add", 1);
+                    g.Rows[0].Cells[0].Value = "项目";
+                    AppFixture.Call(t, "SaveData");
+                });
+                Assert.Equal(new[] { "工作", "闲置", "项目" }, GlobalClass.MainTagNameDicts.Values.OrderBy(v => v).ToArray());
+                short work = GlobalClass.MainTagNameDicts.Single(kv => kv.Value == "工作").Key;
+
+                f.exGrid1.ClearSelection();
+                f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Selected = true;
+                f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Selected = true;
+                AppFixture.Call(f, "SetSelectedTag", work, true);
+                Assert.Equal("工作", f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Cells["Col_Tag"].Value);
+
+                GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
+                f.TagFilterLst.Add(work);
+                f.RefreshList();
+                Assert.Equal(2, f.exGrid1.RowCount);
+                Assert.Equal("工作", f.exGrid1.Rows[0].Cells["Col_Tag"].Value);
+                f.TagFilterLst.Clear();
+                f.RefreshList();
+
+                InTagWindow(f, d, t =>
+                {
+                    TreeView tree = t.Get<TreeView>("TagTreeView");
+                    exGrid g = t.Get<exGrid>("exGrid_Tag");
+                    tree.SelectedNode = tree.Nodes[0];
+                    g.ClearSelection();
+                    g.Rows[0].Selected = true;
+                    g.Rows[1].Selected = true;
+                    AppFixture.Call(t, "Delete");
+                    AppFixture.Call(t, "SaveData");
+                });
+                Assert.Contains("被 2 个文件引用", d.All);
+                Assert.Contains("工作", GlobalClass.MainTagNameDicts.Values);
+                Assert.DoesNotContain("闲置", GlobalClass.MainTagNameDicts.Values);
+
+                f.exGrid1.ClearSelection();
+                f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Selected = true;
+                f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Selected = true;
+                AppFixture.Call(f, "SetSelectedTag", work, false);
+                Assert.Equal("", f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Cells["Col_Tag"].Value);
+                GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
+                Assert.Empty(GlobalClass.MainTagMftIdDicts);
+            }
+        }
+    }
+}
