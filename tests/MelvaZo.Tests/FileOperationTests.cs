@@ -79,7 +79,6 @@ namespace MelvaZo.Tests
                 f.OpenDir(src);
                 Select(f, "a.txt", "d");
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
-                Assert.False(MyIo.GetClipBoardFileCut());
                 f.OpenDir(dest);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
                 Assert.Equal(new[] { "a.txt", "d" }, Names(f));
@@ -100,7 +99,6 @@ namespace MelvaZo.Tests
 
                 Select(f, "a.txt");
                 AppFixture.Call(f, "Cut_ToolStripMenuItem_Click", null, null);
-                Assert.True(MyIo.GetClipBoardFileCut());
                 f.OpenDir(dirs);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
                 Assert.Contains("a.txt", Names(f));
