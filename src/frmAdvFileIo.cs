@@ -85,9 +85,8 @@ namespace MelvaZo
                 theFile.Result = null;
                 if (!string.IsNullOrEmpty(theFile.newPath) && !string.IsNullOrEmpty(theFile.oldPath))
                 {
-                    // This is the only absolute-path check: the target must contain a drive-style
-                    // ":\", so relative and UNC targets are rejected.
-                    if (!theFile.newPath.Contains(":\\"))
+                    // This is the only absolute-path check: a relative target is rejected.
+                    if (!Path.IsPathRooted(theFile.newPath))
                         theFile.Result = "现文件路径不正确!";
                     else
                     {
@@ -137,7 +136,7 @@ namespace MelvaZo
                 theFile.Result = null;
                 if (!string.IsNullOrEmpty(theFile.newPath) && !string.IsNullOrEmpty(theFile.oldPath))
                 {
-                    if (!theFile.newPath.Contains(":\\"))
+                    if (!Path.IsPathRooted(theFile.newPath))
                         theFile.Result = "现文件路径不正确!";
                     else
                     {
@@ -253,7 +252,7 @@ namespace MelvaZo
             for (int i = 0; i < FileInfoLst.Count; i++)
             {
                 xFileInfoClass theFile = FileInfoLst[i];
-                if (theFile.newPath.Contains(":\\"))
+                if (Path.IsPathRooted(theFile.newPath))
                 {
                     if (Directory.Exists(theFile.newPath))
                         theFile.Result = "已存在此路径";

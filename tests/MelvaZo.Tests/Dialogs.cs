@@ -16,6 +16,8 @@ namespace MelvaZo.Tests
         public readonly List<string> Seen = new List<string>();
         public bool Answer;
         public bool AllYn;
+        /// <summary> Files typed into the next open-file dialog (null: cancel it). </summary>
+        public string[] OpenFiles;
         /// <summary> Extra handling of other forms (e.g. fill in and press OK). </summary>
         public Func<Form, bool> Other;
         readonly System.Threading.Timer timer;
@@ -59,6 +61,16 @@ namespace MelvaZo.Tests
                         string[] texts = Answer ? new[] { "Yes", "OK" } : new[] { "No", "Cancel" };
                         Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text.Replace("&", "")));
                         if (yes != null) yes.PerformClick(); else f.Close();
+                    };
+                }
+                else if (f.GetType().FullName.Contains("CommonDialog"))
+                {
+                    act = () =>
+                    {
+                        ComboBox name = f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (OpenFiles == null) { f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick(); return; }
+                        name.Text = string.Join(" ", OpenFiles.Select(x => "\"" + x + "\""));
+                        f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     };
                 }
                 else if (Other != null)
