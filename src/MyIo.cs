@@ -1023,6 +1023,8 @@ namespace MelvaZo
 
             SaveFileDialog sfd1 = new SaveFileDialog();
             sfd1.Filter = "JPEG图片(*.jpg)|*.jpg|BMP图片(*.bmp)|*.bmp|PNG图片(*.png)|*.png|GIF图片(*.gif)|*.gif|TIFF图片(*.tiff)|*.tiff";
+            // 不自动添加扩展名:没有扩展名的文件名不保存
+            sfd1.AddExtension = false;
 
             if (sfd1.ShowDialog() == DialogResult.OK)
             {

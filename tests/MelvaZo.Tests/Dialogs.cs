@@ -69,7 +69,7 @@ namespace MelvaZo.Tests
                     {
                         ComboBox name = f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                         if (OpenFiles == null) { f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick(); return; }
-                        name.Text = string.Join(" ", OpenFiles.Select(x => "\"" + x + "\""));
+                        name.Text = OpenFiles.Length == 1 ? OpenFiles[0] : string.Join(" ", OpenFiles.Select(x => "\"" + x + "\""));
                         f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     };
                 }
