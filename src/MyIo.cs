@@ -704,6 +704,8 @@ namespace MelvaZo
             MemoryStream memo = (MemoryStream)data.GetData("Preferred DropEffect", true);
             if (memo != null)
             {
+                // Mono hands back the same stream on every read of the clipboard
+                memo.Position = 0;
                 DragDropEffects flag = (DragDropEffects)memo.ReadByte();
                 // Move is tested first, so a value with both Move and Copy bits counts as a cut.
                 if ((flag & DragDropEffects.Move) == DragDropEffects.Move)

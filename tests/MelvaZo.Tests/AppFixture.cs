@@ -41,6 +41,8 @@ namespace MelvaZo.Tests
         /// <summary> The main window, shown as the program shows it. </summary>
         public static frmMain Main()
         {
+            // a main window closed by an earlier test has stopped index reading, as at the program's end
+            GlobalClass.mft_StopYn = false;
             frmMain f = new frmMain();
             f.Show();
             Application.DoEvents();

@@ -25,6 +25,7 @@ namespace MelvaZo.Tests
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllText(Path.Combine(dir, "sub", "c.txt"), "x");
             using (frmMain f = AppFixture.Main())
+            using (Dialogs d = new Dialogs(true))
             {
                 Assert.True(f.OpenDir(dir));
                 Assert.Equal(3, f.exGrid1.RowCount);
@@ -44,6 +45,17 @@ namespace MelvaZo.Tests
                 Assert.Equal(Path.Combine(dir, "sub") + Path.DirectorySeparatorChar, GlobalClass.Main_Current_DirPath);
                 Assert.Equal(1, f.exGrid1.RowCount);
                 Assert.Equal("c.txt", Cell(f, 0, "Col_OldFileName"));
+
+                Assert.False(f.OpenDir(Path.Combine(dir, "missing")));
+                Assert.Equal("c.txt", Cell(f, 0, "Col_OldFileName"));
+                f.exGrid1.Columns["Col_Id"].Visible = false;
+                f.Close();
+            }
+            using (frmMain f = AppFixture.Main())
+            {
+                Assert.False(f.exGrid1.Columns["Col_Id"].Visible);
+                f.exGrid1.Columns["Col_Id"].Visible = true;
+                f.Close();
             }
         }
     }

@@ -33,7 +33,9 @@ namespace MelvaZo.Tests
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ntfs/mount-volume.sh"));
             Run("bash '" + script + "' '" + Image + "' '" + Mount + "' 16M && cd '" + Mount + "' && mkdir d1 d2 && printf hello > a.txt" +
                 " && head -c 100000 /dev/urandom > d1/big.bin && ln a.txt d2/link.txt && printf '[ZoneTransfer]' > 'a.txt:Zone.Identifier'" +
-                " && printf small > 'a.txt:note' && head -c 3000 /dev/urandom > 'd1/big.bin:secret' && sync");
+                " && printf small > 'a.txt:note' && head -c 3000 /dev/urandom > 'd1/big.bin:secret'");
+            // ntfs-3g writes its records out for sure when unmounted; mount it again to read them
+            Run("umount '" + Mount + "' && ntfs-3g -o streams_interface=windows '" + Image + "' '" + Mount + "'");
         }
 
         public string P(params string[] parts) { return Path.Combine(new[] { Mount }.Concat(parts).ToArray()); }
@@ -61,6 +63,7 @@ namespace MelvaZo.Tests
         [Fact]
         public void ReaderFindsRecordsNamesParentsSizesTimesAndHardLinks()
         {
+            GlobalClass.mft_StopYn = false;
             MftDataRead mdr = new MftDataRead();
             var files = mdr.ReadAllFiles(new DriveInfo(vol.Mount));
             var a = files.Single(f => f.FileName == "a.txt");
@@ -84,6 +87,7 @@ namespace MelvaZo.Tests
         [Fact]
         public void ReaderListsResidentAndNonResidentStreamsAndReadsThem()
         {
+            GlobalClass.mft_StopYn = false;
             MftDataRead mdr = new MftDataRead();
             mdr.AdsNotName = "Zone.Identifier,encryptable";
             var ads = mdr.ReadAdsFiles(new DriveInfo(vol.Mount));
