@@ -264,7 +264,7 @@ namespace MelvaZo
 
         }
         /// <summary>
-        /// Each name in dirs is appended to thePath, so a name with backslashes creates nested
+        /// Each name in dirs is appended to thePath, so a name with separators creates nested
         /// folders in one call.
         /// </summary>
         public void CreateDirs(string[] dirs, string thePath)
@@ -302,7 +302,7 @@ namespace MelvaZo
             CommClass.ShowErrForm(errDir);
         }
         /// <summary>
-        /// Returns the first invalid file-name character in thePath, or (char)0 if none. Backslash
+        /// Returns the first invalid file-name character in thePath, or (char)0 if none. The directory separator
         /// is allowed so names can hold sub-folders.
         /// </summary>
         public char InvalidPathYn(string thePath)
@@ -391,7 +391,7 @@ namespace MelvaZo
 
                     string FileName = fln.FileName;
                     // NewPath is used without adding a separator, so this needs SelectPath to
-                    // return a path ending in a backslash.
+                    // return a path ending in a separator.
                     string a = NewPath + FileName;
 
                     if (File.Exists(a))
@@ -596,7 +596,7 @@ namespace MelvaZo
         {
             //对于文件夹
             sourceFolder = sourceFolder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? sourceFolder : sourceFolder + Path.DirectorySeparatorChar;
-            // Both paths end with a backslash so the equality test below is not defeated by a
+            // Both paths end with a separator so the equality test below is not defeated by a
             // trailing separator.
             destFolder = destFolder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? destFolder : destFolder + Path.DirectorySeparatorChar;
 
@@ -665,7 +665,7 @@ namespace MelvaZo
             string path = Path.GetDirectoryName(fn);
             if (File.Exists(fn))
             {
-                // For a folder path ending in a backslash, GetDirectoryName returns the folder
+                // For a folder path ending in a separator, GetDirectoryName returns the folder
                 // itself with no trailing separator, so the copy name ends up beside it without a
                 // separator between. Only existing files get one added here.
                 path = path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
@@ -853,7 +853,7 @@ namespace MelvaZo
 
                                 if (fln.DirYn)
                                 {
-                                    // The key ends in a backslash so callers can match it as a
+                                    // The key ends in a separator so callers can match it as a
                                     // folder prefix.
                                     RenameDirs.Add(oldPath + Path.DirectorySeparatorChar, pureFileName);
                                 }

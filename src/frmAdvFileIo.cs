@@ -231,7 +231,7 @@ namespace MelvaZo
         //取出路径
         private string GetFilePath(string thePath)
         {
-            // Strips one trailing backslash, then returns the text before the last backslash:
+            // Strips one trailing separator, then returns the text before the last separator:
             // "C:\dir\f.txt" gives "C:\dir", "C:\f.txt" gives "C:", "C:\" gives "".
             if (thePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {

@@ -57,7 +57,7 @@ namespace MelvaZo
 
         /// <summary>
         /// Validates both folder boxes and builds the filter; returns false after showing a
-        /// message. Later steps rely on SourceDir and DestDir being set and ending in a backslash,
+        /// message. Later steps rely on SourceDir and DestDir being set and ending in a separator,
         /// so every action must call this first.
         /// </summary>
         private bool BeforeBackup()
@@ -79,14 +79,14 @@ namespace MelvaZo
                 MessageBox.Show("目标目录路径不正确!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            // Runs on the trimmed text before the trailing backslash is added, and rejects the
+            // Runs on the trimmed text before the trailing separator is added, and rejects the
             // pair when either path string contains the other.
             if (this.SourceDir.Contains(this.DestDir) || this.DestDir.Contains(this.SourceDir))
             {
                 MessageBox.Show("源目录和目标目录互相包含！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            // Both folders end in a backslash from here on, so a relative file path can be
+            // Both folders end in a separator from here on, so a relative file path can be
             // appended directly.
             this.SourceDir = this.SourceDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.SourceDir : (this.SourceDir + Path.DirectorySeparatorChar);
             this.DestDir = this.DestDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.DestDir : (this.DestDir + Path.DirectorySeparatorChar);

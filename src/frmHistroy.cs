@@ -109,7 +109,7 @@ namespace MelvaZo
 
                     //如果原始文件名存在,则放弃改名
                     bool oldNameExists = false;
-                    // A new name ending in a backslash marks a folder record, so the existence
+                    // A new name ending in a separator marks a folder record, so the existence
                     // check uses the matching kind.
                     if (newName.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {

@@ -55,7 +55,7 @@ namespace MelvaZo
 
             HaveAdminYn = true;
             
-            // A trailing "\" is added so that DriveLetter can be joined directly with relative
+            // A trailing separator is added so that DriveLetter can be joined directly with relative
             // paths. Example: "D:" becomes "D:\".
             if (!DriveLetter.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {

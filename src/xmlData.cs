@@ -31,7 +31,7 @@ namespace MelvaZo
         #region 初始化数据 及 保存数据到string文件 方法
         /// <summary>
         /// Builds the data folder from the process's current directory, so the result depends on
-        /// where the program was started from; the trailing backslash is added only when missing.
+        /// where the program was started from; the trailing separator is added only when missing.
         /// </summary>
         public static void GetMainPath()
         { //获取程序的主目录
@@ -358,7 +358,7 @@ namespace MelvaZo
 
             string oldFNameStr = Path.GetFileName(theOldName); //旧文件名
             string newFNameStr = Path.GetFileName(theNewName); //新文件名
-            // A trailing backslash marks renamed folders, telling them apart from files in the
+            // A trailing separator marks renamed folders, telling them apart from files in the
             // history.
             if (fln.DirYn)
             {
