@@ -37,6 +37,7 @@ namespace MelvaZo
 
         FileStream disk;
         int clusterSize, recordSize, sectorSize;
+        long mftStart;
 
         [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
         static extern SafeFileHandle CreateFile(string name, uint access, uint share, IntPtr security, uint creation, uint flags, IntPtr template);
@@ -81,8 +82,6 @@ namespace MelvaZo
                 return false;
             }
         }
-
-        long mftStart;
 
         byte[] ReadBytes(long offset, int count)
         {

@@ -918,7 +918,7 @@ namespace MelvaZo
                     s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileWriteTime);
                     break;
                 case "Col_LastAccessDate":
-                    s = string.Format("{0:yyyy-MM-dd HH:mm}", File.GetLastAccessTime(ShowChildYn ? mftFile.GetPath(fln) + fln.FileName : GetFullPath(fln)));
+                    s = string.Format("{0:yyyy-MM-dd HH:mm}", File.GetLastAccessTime(GetFullPath(fln)));
                     break;
                 case "Col_CreationDate":
                     s = string.Format("{0:yyyy-MM-dd HH:mm}", fln.FileCreationTime);

@@ -109,16 +109,18 @@ namespace MelvaZo
             }
             List<MyFileInfoClass> lst;
             MftFileInfoClass mft = GlobalClass.Main_Mft.MftFiles;
+            // 当前文件夹在索引中的目录; 索引未读完时为 null
+            MyDirInfo currentDir = mft.GetDir(GlobalClass.Main_Current_DirPath);
             try
             {
-                if (ShowChild_checkBox.Checked && mft.FillDataYn && mft.GetDir(GlobalClass.Main_Current_DirPath) != null)
+                if (ShowChild_checkBox.Checked && currentDir != null)
                 {
                     lst = new List<MyFileInfoClass>();
-                    mft.GetAllFiles(mft.GetDir(GlobalClass.Main_Current_DirPath), ref lst);
+                    mft.GetAllFiles(currentDir, ref lst);
                     if (nameFilter != "")
                     {
                         HashSet<string> match = new HashSet<string>(Win32.GetDirFile(GlobalClass.Main_Current_DirPath, true, nameFilter, logic, OpenFlags.OnlyFile).Select(f => f.FileName));
-                        lst = lst.Where(f => f.DirYn || match.Contains(mft.GetPath(f) + f.FileName)).ToList();
+                        lst = lst.Where(f => f.DirYn || match.Contains(MyIo.GetFullPath(f))).ToList();
                     }
                 }
                 else
@@ -137,10 +139,17 @@ namespace MelvaZo
                 CommClass.ShowErrDialog(ex);
                 return;
             }
-            // 目录只按标签过滤
-            lst = lst.Where(f => f.DirYn ? TagFilterLst.Count == 0 || MyIo.FilterYn(new FilterDataStruct { tagFilterYn = true }, f, null, TagFilterLst) : FileFilterYn(f)).ToList();
+            // 扩展名、文件类型、高级过滤和标签过滤; 目录只按标签过滤
+            string ext = Ext_comboBox.Text.Trim().ToLower();
+            filter.extFilter = ext == "" || ext == "所有" ? "" : ext;
+            filter.TypeFilterYn = FileType_comboBox.SelectedIndex > 0;
+            HashSet<string> typeExts = filter.TypeFilterYn ? new HashSet<string>(FileType_comboBox.ComboBox.SelectedValue.ToString().ToLower().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) : null;
+            filter.tagFilterYn = TagFilterLst.Count > 0;
+            List<short> tags = filter.tagFilterYn ? TagFilterLst : null;
+            FilterDataStruct dirFilter = new FilterDataStruct { tagFilterYn = filter.tagFilterYn };
+            lst = lst.Where(f => MyIo.FilterYn(f.DirYn ? dirFilter : filter, f, typeExts, tags)).ToList();
             myIo.ShowChildYn = ShowChild_checkBox.Checked && mft.FillDataYn;
-            if (mft.FillDataYn && !myIo.ShowChildYn && mft.GetDir(GlobalClass.Main_Current_DirPath) != null)
+            if (!myIo.ShowChildYn && currentDir != null)
             {
                 mft.GetDirFilesId(lst);
             }
@@ -150,21 +159,6 @@ namespace MelvaZo
             exGrid1.RowCount = FileLst.Count;
             exGrid1.Invalidate();
             Count_toolStripStatusLabel.Text = "共 " + FileLst.Count + " 项";
-        }
-
-        /// <summary> 扩展名、文件类型、高级过滤和标签过滤 </summary>
-        private bool FileFilterYn(MyFileInfoClass f)
-        {
-            string ext = Ext_comboBox.Text.Trim().ToLower();
-            filter.extFilter = ext == "" || ext == "所有" ? "" : ext;
-            HashSet<string> typeExts = null;
-            filter.TypeFilterYn = FileType_comboBox.SelectedIndex > 0;
-            if (filter.TypeFilterYn)
-            {
-                typeExts = new HashSet<string>(FileType_comboBox.ComboBox.SelectedValue.ToString().ToLower().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
-            }
-            filter.tagFilterYn = TagFilterLst.Count > 0;
-            return MyIo.FilterYn(filter, f, typeExts, filter.tagFilterYn ? TagFilterLst : null);
         }
 
         FilterDataStruct filter = new FilterDataStruct();
@@ -270,7 +264,7 @@ namespace MelvaZo
             if (e.RowIndex < 0 || e.RowIndex >= FileLst.Count) return;
             if (exGrid1.Columns[e.ColumnIndex].Name == DefineClass.TbField_NewFileName) return;
             MyFileInfoClass f = FileLst[e.RowIndex];
-            string full = myIo.ShowChildYn ? GlobalClass.Main_Mft.MftFiles.GetPath(f) + f.FileName : MyIo.GetFullPath(f);
+            string full = MyIo.GetFullPath(f);
             if (f.DirYn) OpenDir(full);
             else MyIo.OpenFile(full);
         }
@@ -545,7 +539,7 @@ namespace MelvaZo
         {
             if (exGrid1.CurrentRow == null || exGrid1.CurrentRow.Index >= FileLst.Count) return null;
             MyFileInfoClass f = FileLst[exGrid1.CurrentRow.Index];
-            return f.DirYn ? null : (myIo.ShowChildYn ? GlobalClass.Main_Mft.MftFiles.GetPath(f) + f.FileName : MyIo.GetFullPath(f));
+            return f.DirYn ? null : MyIo.GetFullPath(f);
         }
 
         private void Preview_ToolStripMenuItem_Click(object sender, EventArgs e)
