@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MelvaZo;
@@ -22,12 +23,7 @@ namespace MelvaZo.Tests
             string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             foreach (string f in Directory.GetFiles(src)) File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
             Environment.CurrentDirectory = Root;
-            xmlData.GetMainPath();
-            GlobalClass.MainXml = new xmlData();
-            GlobalClass.MainXml.Init();
-            GlobalClass.MainXml.FillPathFavoritesData();
-            GlobalClass.MainXml.FillTagDict(GlobalClass.MainXml.FileTag_GetInfos());
-            GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
+            Program.LoadData();
         }
 
         /// <summary> A new empty folder under the fixture's root. </summary>
@@ -47,6 +43,24 @@ namespace MelvaZo.Tests
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        /// <summary> The values of a grid's column, in row order. </summary>
+        public static string[] Col(exGrid g, string col)
+        {
+            return Enumerable.Range(0, g.RowCount).Select(r => (string)g.Rows[r].Cells[col].Value).ToArray();
+        }
+
+        /// <summary> The file names listed in the main window, sorted. </summary>
+        public static string[] Names(frmMain f)
+        {
+            return Col(f.exGrid1, "Col_OldFileName").OrderBy(s => s).ToArray();
+        }
+
+        /// <summary> The only row whose column holds the value. </summary>
+        public static int Row(exGrid g, string col, string value)
+        {
+            return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[col].Value == value);
         }
 
         /// <summary> Calls a form's private handler, as the control's event would. </summary>

@@ -56,7 +56,7 @@ namespace MelvaZo.Tests
                         return true;
                     };
                     AppFixture.Call(f, "FindContent_ToolStripMenuItem_Click", null, null);
-                    return Enumerable.Range(0, f.exGrid1.RowCount).Select(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value).OrderBy(s => s).ToArray();
+                    return AppFixture.Names(f);
                 };
                 Assert.Equal(new[] { "one.txt", "two.txt" }, find("apple", true, false, false));
                 Assert.Equal(new[] { "one.txt" }, find("apple banana", true, false, false));

@@ -19,11 +19,6 @@ namespace MelvaZo.Tests
                 if (names.Contains((string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value)) f.exGrid1.Rows[i].Selected = true;
         }
 
-        static string[] Names(frmMain f)
-        {
-            return Enumerable.Range(0, f.exGrid1.RowCount).Select(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value).OrderBy(s => s).ToArray();
-        }
-
         [Fact]
         public void DeleteAsksOnceAndCancelKeepsFiles()
         {
@@ -43,7 +38,7 @@ namespace MelvaZo.Tests
                 d.Answer = true;
                 AppFixture.Call(f, "DeleteFiles", false);
                 Assert.Equal(2, d.Seen.Count);
-                Assert.Equal(new[] { "keep.txt" }, Names(f));
+                Assert.Equal(new[] { "keep.txt" }, AppFixture.Names(f));
                 Assert.False(Directory.Exists(Path.Combine(dir, "d")));
             }
         }
@@ -81,13 +76,13 @@ namespace MelvaZo.Tests
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
                 f.OpenDir(dest);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
-                Assert.Equal(new[] { "a.txt", "d" }, Names(f));
+                Assert.Equal(new[] { "a.txt", "d" }, AppFixture.Names(f));
                 Assert.True(File.Exists(Path.Combine(dest, "d", "in.txt")));
                 Assert.True(File.Exists(Path.Combine(src, "a.txt")));
 
                 f.OpenDir(dirs);
                 AppFixture.Call(f, "PasteDirs_ToolStripMenuItem_Click", null, null);
-                Assert.Equal(new[] { "d" }, Names(f));
+                Assert.Equal(new[] { "d" }, AppFixture.Names(f));
                 Assert.True(Directory.Exists(Path.Combine(dirs, "d", "e")));
                 Assert.Empty(Directory.GetFiles(Path.Combine(dirs, "d")));
 
@@ -95,13 +90,13 @@ namespace MelvaZo.Tests
                 Select(f, "a.txt");
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
-                Assert.Contains("a - 副本.txt", Names(f));
+                Assert.Contains("a - 副本.txt", AppFixture.Names(f));
 
                 Select(f, "a.txt");
                 AppFixture.Call(f, "Cut_ToolStripMenuItem_Click", null, null);
                 f.OpenDir(dirs);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
-                Assert.Contains("a.txt", Names(f));
+                Assert.Contains("a.txt", AppFixture.Names(f));
                 Assert.False(File.Exists(Path.Combine(src, "a.txt")));
             }
         }

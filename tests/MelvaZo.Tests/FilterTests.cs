@@ -14,11 +14,6 @@ namespace MelvaZo.Tests
         readonly AppFixture app;
         public FilterTests(AppFixture app) { this.app = app; }
 
-        static string[] Names(frmMain f)
-        {
-            return Enumerable.Range(0, f.exGrid1.RowCount).Select(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value).OrderBy(s => s).ToArray();
-        }
-
         string MakeDir()
         {
             string dir = app.NewDir("flt");
@@ -40,7 +35,7 @@ namespace MelvaZo.Tests
                 f.OpenDir(dir);
                 f.Ext_comboBox.Text = "jpg";
                 f.RefreshList();
-                Assert.Equal(new[] { "photo.jpg", "sub" }, Names(f));
+                Assert.Equal(new[] { "photo.jpg", "sub" }, AppFixture.Names(f));
                 f.Ext_comboBox.Text = "所有";
 
                 var cases = new[] { Tuple.Create(0, "port"), Tuple.Create(1, "report.txt"), Tuple.Create(2, "rep"), Tuple.Create(3, ".jpg"), Tuple.Create(4, "^b.g\\.txt$") };
@@ -50,22 +45,22 @@ namespace MelvaZo.Tests
                     f.Logic_comboBox.SelectedIndex = cases[i].Item1;
                     f.NameFilter_textBox.Text = cases[i].Item2;
                     f.RefreshList();
-                    Assert.Equal(new[] { expected[i], "sub" }, Names(f));
+                    Assert.Equal(new[] { expected[i], "sub" }, AppFixture.Names(f));
                 }
                 f.Logic_comboBox.SelectedIndex = 0;
                 f.NameFilter_textBox.Text = "*.txt";
                 f.RefreshList();
-                Assert.Equal(new[] { "big.txt", "report.txt", "sub" }, Names(f));
+                Assert.Equal(new[] { "big.txt", "report.txt", "sub" }, AppFixture.Names(f));
                 f.Logic_comboBox.SelectedIndex = 4;
                 f.NameFilter_textBox.Text = "([";
                 f.RefreshList();
                 Assert.Contains("过滤条件不正确", d.All);
-                Assert.Equal(new[] { "big.txt", "report.txt", "sub" }, Names(f));
+                Assert.Equal(new[] { "big.txt", "report.txt", "sub" }, AppFixture.Names(f));
                 f.NameFilter_textBox.Text = "";
                 f.Logic_comboBox.SelectedIndex = 0;
 
                 f.FileType_comboBox.SelectedIndex = f.FileType_comboBox.Items.Cast<xmlData.NameValueClass>().ToList().FindIndex(t => t.Name == "图片");
-                Assert.Equal(new[] { "photo.jpg", "sub" }, Names(f));
+                Assert.Equal(new[] { "photo.jpg", "sub" }, AppFixture.Names(f));
                 f.FileType_comboBox.SelectedIndex = 0;
             }
         }
@@ -91,7 +86,7 @@ namespace MelvaZo.Tests
                     return true;
                 };
                 AppFixture.Call(f, "AdvFilter_ToolStripMenuItem_Click", null, null);
-                Assert.Equal(new[] { "photo.jpg", "sub" }, Names(f));
+                Assert.Equal(new[] { "photo.jpg", "sub" }, AppFixture.Names(f));
                 min = 20; max = 10;
                 AppFixture.Call(f, "AdvFilter_ToolStripMenuItem_Click", null, null);
                 Assert.Equal(4, f.exGrid1.RowCount);
@@ -106,7 +101,7 @@ namespace MelvaZo.Tests
                     return true;
                 };
                 AppFixture.Call(f, "AdvFilter_ToolStripMenuItem_Click", null, null);
-                Assert.Equal(new[] { "big.txt", "sub" }, Names(f));
+                Assert.Equal(new[] { "big.txt", "sub" }, AppFixture.Names(f));
             }
         }
 
@@ -193,7 +188,7 @@ namespace MelvaZo.Tests
                 f.OpenDir(dir);
                 Func<string, Color> color = n =>
                 {
-                    int r = Enumerable.Range(0, f.exGrid1.RowCount).Single(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value == n);
+                    int r = AppFixture.Row(f.exGrid1, "Col_OldFileName", n);
                     var e = new DataGridViewCellFormattingEventArgs(0, r, n, typeof(string), new DataGridViewCellStyle());
                     AppFixture.Call(f, "exGrid1_CellFormatting", f.exGrid1, e);
                     return e.CellStyle.ForeColor;

@@ -118,7 +118,7 @@ namespace MelvaZo.Tests
                 }
                 Application.DoEvents();
                 Assert.True(GlobalClass.Main_Mft.MftFiles.FillDataYn);
-                int row = Enumerable.Range(0, f.exGrid1.RowCount).Single(r => (string)f.exGrid1.Rows[r].Cells["Col_OldFileName"].Value == "a.txt");
+                int row = AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt");
                 Assert.Equal(string.Format("{0:X8}", Inode(vol.P("a.txt"))), f.exGrid1.Rows[row].Cells["Col_Id"].Value);
 
                 f.ShowChild_checkBox.Checked = true;
@@ -139,11 +139,6 @@ namespace MelvaZo.Tests
     {
         readonly NtfsVolume vol;
         public TagTests(NtfsVolume vol) { this.vol = vol; }
-
-        static int Row(exGrid g, string name)
-        {
-            return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[g.Columns[0].Name].Value == name);
-        }
 
         /// <summary> Runs frmTag from the main window's menu with the given steps. </summary>
         static void InTagWindow(frmMain f, Dialogs d, Action<frmTag> steps)
@@ -184,10 +179,10 @@ namespace MelvaZo.Tests
                 short work = GlobalClass.MainTagNameDicts.Single(kv => kv.Value == "工作").Key;
 
                 f.exGrid1.ClearSelection();
-                f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Selected = true;
-                f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Selected = true;
+                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Selected = true;
+                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Selected = true;
                 AppFixture.Call(f, "SetSelectedTag", work, true);
-                Assert.Equal("工作", f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Cells["Col_Tag"].Value);
+                Assert.Equal("工作", f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Cells["Col_Tag"].Value);
 
                 GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
                 f.TagFilterLst.Add(work);
@@ -213,10 +208,10 @@ namespace MelvaZo.Tests
                 Assert.DoesNotContain("闲置", GlobalClass.MainTagNameDicts.Values);
 
                 f.exGrid1.ClearSelection();
-                f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Selected = true;
-                f.exGrid1.Rows[Row(f.exGrid1, "b.txt")].Selected = true;
+                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Selected = true;
+                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Selected = true;
                 AppFixture.Call(f, "SetSelectedTag", work, false);
-                Assert.Equal("", f.exGrid1.Rows[Row(f.exGrid1, "a.txt")].Cells["Col_Tag"].Value);
+                Assert.Equal("", f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Cells["Col_Tag"].Value);
                 GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
                 Assert.Empty(GlobalClass.MainTagMftIdDicts);
             }

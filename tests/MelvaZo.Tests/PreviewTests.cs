@@ -17,7 +17,7 @@ namespace MelvaZo.Tests
 
         static void Current(frmMain f, string name)
         {
-            int r = Enumerable.Range(0, f.exGrid1.RowCount).Single(i => (string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value == name);
+            int r = AppFixture.Row(f.exGrid1, "Col_OldFileName", name);
             f.exGrid1.CurrentCell = f.exGrid1.Rows[r].Cells[0];
         }
 

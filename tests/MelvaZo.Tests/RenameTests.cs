@@ -11,16 +11,6 @@ namespace MelvaZo.Tests
         readonly AppFixture app;
         public RenameTests(AppFixture app) { this.app = app; }
 
-        static int Row(exGrid g, string col, string value)
-        {
-            return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[col].Value == value);
-        }
-
-        static string[] Col(exGrid g, string col)
-        {
-            return Enumerable.Range(0, g.RowCount).Select(r => (string)g.Rows[r].Cells[col].Value).ToArray();
-        }
-
         [Fact]
         public void TypedNamesRenameKeepExtensionAndGoToHistory()
         {
@@ -35,9 +25,9 @@ namespace MelvaZo.Tests
                 f.OpenDir(dir);
                 f.ShowExt_checkBox.Checked = false;
                 exGrid g = f.exGrid1;
-                g.Rows[Row(g, "Col_OldFileName", "a")].Cells["Col_NewFileName"].Value = "x";
-                g.Rows[Row(g, "Col_OldFileName", "b")].Cells["Col_NewFileName"].Value = "taken";
-                g.Rows[Row(g, "Col_OldFileName", "d")].Cells["Col_NewFileName"].Value = "e";
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "a")].Cells["Col_NewFileName"].Value = "x";
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "b")].Cells["Col_NewFileName"].Value = "taken";
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "d")].Cells["Col_NewFileName"].Value = "e";
                 AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
                 Assert.Contains("taken.txt", d.All);
                 Assert.True(File.Exists(Path.Combine(dir, "x.txt")));
@@ -47,14 +37,14 @@ namespace MelvaZo.Tests
                 frmHistroy h = new frmHistroy();
                 h.Show();
                 exGrid hg = h.Get<exGrid>("exGrid1");
-                Assert.Contains("a.txt", Col(hg, "Col_OldFileName"));
-                Assert.Contains("d" + Path.DirectorySeparatorChar, Col(hg, "Col_OldFileName"));
-                Assert.All(Col(hg, "Col_Path"), p => Assert.Equal(dir + Path.DirectorySeparatorChar, p));
+                Assert.Contains("a.txt", AppFixture.Col(hg, "Col_OldFileName"));
+                Assert.Contains("d" + Path.DirectorySeparatorChar, AppFixture.Col(hg, "Col_OldFileName"));
+                Assert.All(AppFixture.Col(hg, "Col_Path"), p => Assert.Equal(dir + Path.DirectorySeparatorChar, p));
                 hg.ClearSelection();
-                hg.Rows[Row(hg, "Col_OldFileName", "a.txt")].Selected = true;
+                hg.Rows[AppFixture.Row(hg, "Col_OldFileName", "a.txt")].Selected = true;
                 AppFixture.Call(h, "RestoreName");
                 Assert.True(File.Exists(Path.Combine(dir, "a.txt")));
-                Assert.DoesNotContain("a.txt", Col(hg, "Col_OldFileName"));
+                Assert.DoesNotContain("a.txt", AppFixture.Col(hg, "Col_OldFileName"));
                 hg.Rows[0].Selected = true;
                 int before = hg.RowCount;
                 AppFixture.Call(h, "DeleteData");
@@ -79,7 +69,7 @@ namespace MelvaZo.Tests
                 r.Get<CheckBox>("checkBox_Replace").Checked = true;
                 r.Get<TextBox>("textBox_Replace").Text = "x_{xh,1,3}";
                 AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
-                Assert.Equal(new[] { "x_001", "x_002", "x_003" }, Col(f.exGrid1, "Col_NewFileName"));
+                Assert.Equal(new[] { "x_001", "x_002", "x_003" }, AppFixture.Col(f.exGrid1, "Col_NewFileName"));
 
                 r = new frmReplace();
                 r.theGrid = f.exGrid1;
@@ -88,7 +78,7 @@ namespace MelvaZo.Tests
                 r.Get<RadioButton>("radioButton_Add_Left").Checked = true;
                 r.Get<TextBox>("textBox_Add").Text = "p";
                 AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
-                Assert.Equal("px_001", Col(f.exGrid1, "Col_NewFileName")[0]);
+                Assert.Equal("px_001", AppFixture.Col(f.exGrid1, "Col_NewFileName")[0]);
 
                 r = new frmReplace();
                 r.theGrid = f.exGrid1;
@@ -101,7 +91,7 @@ namespace MelvaZo.Tests
                 r.Get<NumericUpDown>("numericUpDown_End").Value = 3;
                 r.Get<TextBox>("textBox_Replace").Text = "Z";
                 AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
-                Assert.Equal("px_Z1", Col(f.exGrid1, "Col_NewFileName")[0]);
+                Assert.Equal("px_Z1", AppFixture.Col(f.exGrid1, "Col_NewFileName")[0]);
             }
         }
     }
