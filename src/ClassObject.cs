@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using MftDataRead;
 
@@ -132,6 +133,8 @@ namespace MelvaZo
             // there is nothing to report.
             if (errColl.Count > 0)
             {
+                Form ui = UiThreadForm();
+                if (ui != null) return (bool)ui.Invoke(new Func<bool>(() => ShowErrForm(errColl)));
                 errListForm f = new errListForm();
                 f.ShowErrTxt(errColl);
                 f.ShowDialog();
@@ -141,6 +144,14 @@ namespace MelvaZo
                 return false;
             }
             return true;
+        }
+        /// <summary>
+        /// 从工作线程调用时返回打开的主窗口, 窗口要通过它(Invoke)在界面线程上显示; 在界面线程上时为 null
+        /// </summary>
+        public static Form UiThreadForm()
+        {
+            Form main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
+            return main != null && main.InvokeRequired ? main : null;
         }
         /// <summary>
         /// 将文本转为string[]

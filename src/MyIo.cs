@@ -65,7 +65,7 @@ namespace MelvaZo
                     if (File.Exists(FullPath))
                     {
                         if (toRecyclerYn)
-                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                            SendToRecycleBin(FullPath, false);
                         else
                             File.Delete(FullPath);
                     }
@@ -74,7 +74,7 @@ namespace MelvaZo
                         if (showChildYn)
                             errFile.Add("选择显示子文件夹时不能删除目录!目录名称:" + FullPath);
                         else if (toRecyclerYn)
-                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                            SendToRecycleBin(FullPath, true);
                         else
                             Directory.Delete(FullPath, true);
                     }
@@ -165,7 +165,7 @@ namespace MelvaZo
                                 // throws straight into the catch below.
                                 if (ToRecyclerYn)
                                 {
-                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                                    SendToRecycleBin(FullPath, false);
 
                                 }
                                 else
@@ -195,7 +195,7 @@ namespace MelvaZo
                                         FullPath = FullPath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? FullPath : FullPath + Path.DirectorySeparatorChar;
                                         if (ToRecyclerYn)
                                         {
-                                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(FullPath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                                            SendToRecycleBin(FullPath, true);
                                         }
                                         else
                                         {
@@ -244,7 +244,7 @@ namespace MelvaZo
 
                     if (ToRecyclerYn)
                     {
-                        Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(thePath, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                        SendToRecycleBin(thePath, true);
 
                     }
                     else
@@ -695,8 +695,8 @@ namespace MelvaZo
         {
             bool b = false;
             IDataObject data = Clipboard.GetDataObject();
-            // Throws NullReferenceException if the clipboard returns no data object.
-            if (!data.GetDataPresent(DataFormats.FileDrop))
+            // An empty clipboard gives no data object (mono): nothing to paste.
+            if (data == null || !data.GetDataPresent(DataFormats.FileDrop))
             {
                 return b;
             }
@@ -820,8 +820,8 @@ namespace MelvaZo
                     if (!fln.DirYn)
                     {
                         // With extensions hidden, the user's name lacks one, so the old extension
-                        // is appended. An extensionless file gets a trailing dot.
-                        if (!ShowExtYn)
+                        // is appended; an extensionless file keeps none.
+                        if (!ShowExtYn && fln.Ext != "")
                         {
                             s1 += "." + fln.Ext;
                             NewFileName += "." + fln.Ext;
@@ -1009,6 +1009,14 @@ namespace MelvaZo
         /// </summary>
         public static bool Dialog_YN(string Caption, ref bool AllYn, bool ShowAllYn)
         {
+            Form ui = CommClass.UiThreadForm();
+            if (ui != null)
+            {
+                bool all = false;
+                bool yn = (bool)ui.Invoke(new Func<bool>(() => Dialog_YN(Caption, ref all, ShowAllYn)));
+                AllYn = all;
+                return yn;
+            }
             frmDialog_YesNo y = new frmDialog_YesNo();
             y.ShowAllYn = ShowAllYn;
             y.Caption = Caption;
@@ -1241,7 +1249,7 @@ namespace MelvaZo
             try
             {
                 if (toRecyclerYn)
-                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(path, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                    SendToRecycleBin(path, false);
                 else
                     File.Delete(path);
                 return null;
@@ -1250,6 +1258,32 @@ namespace MelvaZo
             {
                 return "删除 " + path + " 发生错误:" + ex.Message;
             }
+        }
+
+        /// <summary>
+        /// 文件或文件夹放入回收站; 不是 Windows 时放入桌面的回收站(freedesktop.org 格式:
+        /// Trash/files 中的文件, Trash/info 中的 NAME.trashinfo), 同名时换一个空闲的名称
+        /// </summary>
+        public static void SendToRecycleBin(string path, bool dirYn)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                if (dirYn)
+                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(path, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                else
+                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(path, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                return;
+            }
+            string trash = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Trash");
+            path = Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar);
+            string name = Path.GetFileName(path), trashName = name;
+            for (int i = 2; File.Exists(Path.Combine(trash, "info", trashName + ".trashinfo")) || File.Exists(Path.Combine(trash, "files", trashName)) || Directory.Exists(Path.Combine(trash, "files", trashName)); i++)
+                trashName = Path.GetFileNameWithoutExtension(name) + "." + i + Path.GetExtension(name);
+            Directory.CreateDirectory(Path.Combine(trash, "files"));
+            Directory.CreateDirectory(Path.Combine(trash, "info"));
+            if (dirYn) Directory.Move(path, Path.Combine(trash, "files", trashName));
+            else File.Move(path, Path.Combine(trash, "files", trashName));
+            File.WriteAllText(Path.Combine(trash, "info", trashName + ".trashinfo"), "[Trash Info]\nPath=" + Uri.EscapeUriString(path) + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n");
         }
 
         /// <summary>

@@ -293,9 +293,9 @@ namespace MelvaZo
                 DataGridViewRow Dr = exGrid1.Rows[i];
                 if (Dr.Selected)
                 {
+                    Dr.Selected = false;
                     exGrid1.Rows.Remove(Dr);
                     FileInfoLst.RemoveAt(i);
-                    Dr.Selected = false;
                 }
             }
         }

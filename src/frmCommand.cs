@@ -122,10 +122,10 @@ namespace MelvaZo
                 DataGridViewRow curRow = this.exGrid1.Rows[i];
                 if (curRow.Selected)
                 {
+                    curRow.Selected = false;
                     this.exGrid1.Rows.Remove(curRow);
                     this.cmdList.RemoveAt(i);
 
-                    curRow.Selected = false;
 
                     this.DataChangeYn = true;
                 }

@@ -150,9 +150,9 @@ namespace MelvaZo
 				DataGridViewRow row = exGrid1.Rows[i];
 				if (row.Selected)
 				{
+					row.Selected = false;
 					exGrid1.Rows.Remove(row);
 					FileInfoLst.RemoveAt(i);
-					row.Selected = false;
 				}
 			}
 		}

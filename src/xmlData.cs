@@ -435,10 +435,12 @@ namespace MelvaZo
         /// </summary>
         public void ClearRenameHistroyData()
         {
-            // Both lists are cleared together so no entry is left pointing at a removed directory
-            // id.
+            // Both lists and the directory ids kept in memory are cleared together so no entry is
+            // left pointing at a removed directory id.
             HistroyXml.Element("histroys").RemoveAll();
             HistroyXml.Element("Dirs").RemoveAll();
+            DirsDict.Clear();
+            MaxHistroyDirId = 0;
             SaveHistroyFile();
         }
         #endregion

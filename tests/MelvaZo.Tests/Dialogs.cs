@@ -20,6 +20,9 @@ namespace MelvaZo.Tests
         public string[] OpenFiles;
         /// <summary> Extra handling of other forms (e.g. fill in and press OK). </summary>
         public Func<Form, bool> Other;
+        /// <summary> A question or error list was shown off the thread that made this helper (the UI thread). </summary>
+        public bool OffUiThread;
+        readonly System.Threading.Thread ui = System.Threading.Thread.CurrentThread;
         readonly System.Threading.Timer timer;
         readonly HashSet<Form> handled = new HashSet<Form>();
 
@@ -47,6 +50,7 @@ namespace MelvaZo.Tests
                     act = () =>
                     {
                         lock (Seen) Seen.Add(((frmDialog_YesNo)f).Caption);
+                        OffUiThread |= System.Threading.Thread.CurrentThread != ui;
                         if (AllYn) Field<CheckBox>(f, "All_CheckBox").Checked = true;
                         Field<Button>(f, Answer ? "ok_button" : "no_button").PerformClick();
                     };

@@ -40,6 +40,14 @@ namespace MelvaZo.Tests
                 Assert.Equal(2, d.Seen.Count);
                 Assert.Equal(new[] { "keep.txt" }, AppFixture.Names(f));
                 Assert.False(Directory.Exists(Path.Combine(dir, "d")));
+
+                // to the recycle bin: the desktop trash under XDG_DATA_HOME
+                System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+                Select(f, "keep.txt");
+                AppFixture.Call(f, "DeleteFiles", true);
+                Assert.Equal("k", File.ReadAllText(Path.Combine(dir, "Trash", "files", "keep.txt")));
+                Assert.Contains("Path=" + Path.Combine(dir, "keep.txt"), File.ReadAllText(Path.Combine(dir, "Trash", "info", "keep.txt.trashinfo")));
+                System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
             }
         }
 
@@ -50,11 +58,13 @@ namespace MelvaZo.Tests
             File.WriteAllText(Path.Combine(dir, "a.txt"), "new");
             File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
             File.WriteAllText(Path.Combine(dest, "a.txt"), "old");
-            var io = new MyIo();
+            using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(true))
             {
-                io.MoveFile(new List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt") }, dest + Path.DirectorySeparatorChar);
+                // as the main window runs it: on the progress window's worker thread
+                AppFixture.Call(f, "RunShowInfo", new System.Action<frmShowInfo>(s => s.MoveFile(dest + Path.DirectorySeparatorChar, new List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt") })));
                 Assert.Contains("a.txt", d.All);
+                Assert.False(d.OffUiThread);
             }
             Assert.Equal("new", File.ReadAllText(Path.Combine(dest, "a.txt")));
             Assert.True(File.Exists(Path.Combine(dest, "b.txt")));
@@ -71,6 +81,10 @@ namespace MelvaZo.Tests
             using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(true))
             {
+                Clipboard.Clear();
+                f.OpenDir(dest);
+                AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
+                Assert.Empty(AppFixture.Names(f));
                 f.OpenDir(src);
                 Select(f, "a.txt", "d");
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);

@@ -19,6 +19,7 @@ namespace MelvaZo.Tests
             File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
             File.WriteAllText(Path.Combine(dir, "taken.txt"), "t");
             Directory.CreateDirectory(Path.Combine(dir, "d"));
+            File.WriteAllText(Path.Combine(dir, "Makefile"), "m");
             using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(true))
             {
@@ -28,8 +29,10 @@ namespace MelvaZo.Tests
                 g.Rows[AppFixture.Row(g, "Col_OldFileName", "a")].Cells["Col_NewFileName"].Value = "x";
                 g.Rows[AppFixture.Row(g, "Col_OldFileName", "b")].Cells["Col_NewFileName"].Value = "taken";
                 g.Rows[AppFixture.Row(g, "Col_OldFileName", "d")].Cells["Col_NewFileName"].Value = "e";
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "Makefile")].Cells["Col_NewFileName"].Value = "Build";
                 AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
                 Assert.Contains("taken.txt", d.All);
+                Assert.True(File.Exists(Path.Combine(dir, "Build")));
                 Assert.True(File.Exists(Path.Combine(dir, "x.txt")));
                 Assert.True(Directory.Exists(Path.Combine(dir, "e")));
                 Assert.True(File.Exists(Path.Combine(dir, "b.txt")));
@@ -51,6 +54,14 @@ namespace MelvaZo.Tests
                 Assert.Equal(before - 1, hg.RowCount);
                 AppFixture.Call(h, "Clear_ToolStripButton_Click", null, null);
                 Assert.Equal(0, hg.RowCount);
+                h.Close();
+
+                // after clearing, a new rename is listed with its folder
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "Build")].Cells["Col_NewFileName"].Value = "Make";
+                AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
+                h = new frmHistroy();
+                h.Show();
+                Assert.Equal(new[] { dir + Path.DirectorySeparatorChar }, AppFixture.Col(h.Get<exGrid>("exGrid1"), "Col_Path"));
                 h.Close();
             }
         }

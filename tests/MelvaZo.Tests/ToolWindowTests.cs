@@ -71,6 +71,10 @@ namespace MelvaZo.Tests
                 r.Get<TextBox>("textBox_Replace").Text = Path.Combine(to, "x{xh,1,2}");
                 AppFixture.Call(r, "OK_ToolStripButton_Click", null, null);
                 Assert.Equal(Path.Combine(to, "x02"), g.Rows[1].Cells[1].Value);
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                AppFixture.Call(f, "DeleteRow");
+                Assert.Equal(1, g.RowCount);
                 f.Close();
             }
         }
@@ -97,6 +101,9 @@ namespace MelvaZo.Tests
                 Assert.Equal(t, File.GetLastWriteTime(file));
                 Assert.Equal(t.AddDays(1), File.GetLastAccessTime(file));
                 Assert.True((File.GetAttributes(file) & FileAttributes.ReadOnly) != 0);
+                g.Rows[0].Selected = true;
+                AppFixture.Call(f, "DeleteRow");
+                Assert.Equal(0, g.RowCount);
                 f.Close();
             }
         }
@@ -129,6 +136,10 @@ namespace MelvaZo.Tests
                 g.CurrentCell = g["Col_Command", start + 1];
                 AppFixture.Call(f, "RunCommand");
                 Assert.Contains("没有命令文本", d.All);
+                g.ClearSelection();
+                g.Rows[start + 1].Selected = true;
+                AppFixture.Call(f, "Delete");
+                Assert.Equal(start + 1, g.RowCount);
                 f.Close();
             }
             GlobalClass.MainXml = new xmlData();
