@@ -857,6 +857,9 @@ namespace MelvaZo
                                     // folder prefix.
                                     RenameDirs.Add(oldPath + Path.DirectorySeparatorChar, pureFileName);
                                 }
+                                // 索引中的文件或目录也改名
+                                MyDirInfo parentDir = GlobalClass.Main_Mft.MftFiles.GetDir(path);
+                                if (parentDir != null) GlobalClass.Main_Mft.MftFiles.RenameFile(parentDir, fln.FileName, NewFileName);
                                 sucessCount++;
                             }
                             catch (System.Exception ex)
@@ -1125,6 +1128,13 @@ namespace MelvaZo
                     // associated program.
                     p.StartInfo.WorkingDirectory = dirPath;
                     p.StartInfo.FileName = exeName;//启动程序的名称 
+                    if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                    {
+                        // 不是 Windows 时由桌面的默认程序(xdg-open)打开全路径
+                        p.StartInfo.FileName = "xdg-open";
+                        p.StartInfo.Arguments = "\"" + FullPath.Replace("\"", "\\\"") + "\"";
+                        p.StartInfo.UseShellExecute = false;
+                    }
                     p.Start();
 
                 }

@@ -192,6 +192,7 @@ namespace MelvaZo
             // 
             this.NoNamesText_toolStripTextBox.Name = "NoNamesText_toolStripTextBox";
             this.NoNamesText_toolStripTextBox.Size = new System.Drawing.Size(220, 25);
+            this.NoNamesText_toolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(220, 0);
             this.NoNamesText_toolStripTextBox.ToolTipText = "过滤系统常用数据流";
             // 
             // Save_toolStripButton

@@ -108,6 +108,7 @@ namespace MelvaZo
             this.Logic_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Logic_comboBox.Items.AddRange(new object[] { "包含", "等于", "开始于", "结束于", "正则表达式" });
             this.Logic_comboBox.SelectedIndexChanged += new System.EventHandler(this.Filter_Changed);
+            this.NameFilter_textBox.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.NameFilter_textBox.KeyDown += (s, a) => { if (a.KeyCode == System.Windows.Forms.Keys.Enter) this.RefreshList(); };
             this.FileType_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FileType_comboBox.SelectedIndexChanged += new System.EventHandler(this.Filter_Changed);

@@ -31,12 +31,14 @@ namespace MelvaZo
                 DefineClass.TbField_modiDate, DefineClass.TbField_CreationDate, DefineClass.TbField_LastAccessDate, DefineClass.TbField_Path,
                 DefineClass.TbField_FullPath, DefineClass.TbField_Id, DefineClass.TbField_Tag };
             string[] titles = { "原文件名", "新文件名", "扩展名", "大小(KB)", "修改时间", "创建时间", "访问时间", "路径", "全路径", "ID", "标签" };
+            // MySortClass.CompareMyFileInfo 只比较这几列
+            string[] sortable = { DefineClass.TbField_OldFileName, DefineClass.TbField_Ext, DefineClass.TbField_FileSize, DefineClass.TbField_modiDate, DefineClass.TbField_Path };
             for (int i = 0; i < cols.Length; i++)
             {
                 DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
                 c.Name = cols[i];
                 c.HeaderText = titles[i];
-                c.SortMode = DataGridViewColumnSortMode.Programmatic;
+                c.SortMode = sortable.Contains(cols[i]) ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 c.ReadOnly = cols[i] != DefineClass.TbField_NewFileName;
                 c.Width = i < 2 ? 200 : 110;
                 exGrid1.Columns.Add(c);
@@ -169,7 +171,7 @@ namespace MelvaZo
         /// <summary>
         /// 当前文件夹所在的驱动器(路径开头最长的驱动器名); 驱动器改变时在后台读取它的 MFT
         /// </summary>
-        private void SetCurrentDrive(string thePath)
+        private void SetCurrentDrive(string thePath, bool reloadYn = false)
         {
             string drive = "";
             foreach (DriveInfo d in DriveInfo.GetDrives())
@@ -177,7 +179,7 @@ namespace MelvaZo
                 string name = d.Name.EndsWith(Path.DirectorySeparatorChar.ToString()) ? d.Name : d.Name + Path.DirectorySeparatorChar;
                 if (thePath.StartsWith(name, StringComparison.OrdinalIgnoreCase) && name.Length > drive.Length) drive = name;
             }
-            if (drive == GlobalClass.Main_CurrentDriveLetter) return;
+            if (drive == GlobalClass.Main_CurrentDriveLetter && !reloadYn) return;
             GlobalClass.Main_CurrentDriveLetter = drive;
             GlobalClass.Main_Mft.DriveLetter = drive;
             MftFileInfoClass mft = new MftFileInfoClass();
@@ -248,8 +250,8 @@ namespace MelvaZo
 
         private void exGrid1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left) return;
             DataGridViewColumn col = exGrid1.Columns[e.ColumnIndex];
+            if (e.Button != MouseButtons.Left || col.SortMode == DataGridViewColumnSortMode.NotSortable) return;
             // 同一列再次点击时升降序互换
             sorter.SortDirection = sorter.FieldName == col.Name && sorter.SortDirection == 1 ? 2 : 1;
             sorter.FieldName = col.Name;
@@ -289,6 +291,7 @@ namespace MelvaZo
 
         private void Refresh_toolStripButton_Click(object sender, EventArgs e)
         {
+            SetCurrentDrive(GlobalClass.Main_Current_DirPath, true);
             RefreshList();
         }
 
@@ -353,6 +356,7 @@ namespace MelvaZo
         private void History_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(new frmHistroy());
+            RefreshList();
         }
 
         private void Command_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -374,6 +378,9 @@ namespace MelvaZo
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 exGrid1.DefaultCellStyle.Font = fd.Font;
+                // mono 不画放不下的文字: 行高随字体
+                exGrid1.RowTemplate.Height = fd.Font.Height + 8;
+                RefreshList();
                 GlobalClass.MainXml.SaveGridStyle(exGrid1);
             }
             fd.Dispose();
@@ -388,13 +395,14 @@ namespace MelvaZo
             return files == null ? new List<string>() : files.ToList();
         }
 
-        /// <summary> 在进度窗口中运行一项工作, 之后刷新列表 </summary>
-        private void RunShowInfo(Action<frmShowInfo> start)
+        /// <summary> 在进度窗口中运行一项工作, 之后运行 done 并刷新列表 </summary>
+        private void RunShowInfo(Action<frmShowInfo> start, Action done = null)
         {
             frmShowInfo f = new frmShowInfo();
             f.Shown += (s, a) => start(f);
             f.ShowDialog(this);
             f.Dispose();
+            if (done != null) done();
             RefreshList();
         }
 
@@ -408,7 +416,19 @@ namespace MelvaZo
             }
             bool AllYn = false;
             if (!MyIo.Dialog_YN("将要删除 " + paths.Count + " 个文件或文件夹,是否要继续?", ref AllYn, false)) return;
-            RunShowInfo(f => f.DeleteFiles(paths, myIo.ShowChildYn, toRecyclerYn));
+            RunShowInfo(f => f.DeleteFiles(paths, myIo.ShowChildYn, toRecyclerYn), () => RemoveDeletedFromIndex(paths));
+        }
+
+        /// <summary> 已删除的文件和目录也从索引中去掉 </summary>
+        private void RemoveDeletedFromIndex(List<string> paths)
+        {
+            MftFileInfoClass mft = GlobalClass.Main_Mft.MftFiles;
+            foreach (string p in paths.Where(a => !File.Exists(a) && !Directory.Exists(a)))
+            {
+                MyDirInfo parentDir = mft.GetDir(Path.GetDirectoryName(p) + Path.DirectorySeparatorChar);
+                bool dirYn;
+                if (parentDir != null) mft.DeleteFile(Path.GetFileName(p), p, parentDir, out dirYn);
+            }
         }
 
         private void Delete_ToolStripMenuItem_Click(object sender, EventArgs e)

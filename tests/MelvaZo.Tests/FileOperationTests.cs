@@ -62,7 +62,7 @@ namespace MelvaZo.Tests
             using (Dialogs d = new Dialogs(true))
             {
                 // as the main window runs it: on the progress window's worker thread
-                AppFixture.Call(f, "RunShowInfo", new System.Action<frmShowInfo>(s => s.MoveFile(dest + Path.DirectorySeparatorChar, new List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt") })));
+                AppFixture.Call(f, "RunShowInfo", new System.Action<frmShowInfo>(s => s.MoveFile(dest + Path.DirectorySeparatorChar, new List<string> { Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt") })), null);
                 Assert.Contains("a.txt", d.All);
                 Assert.False(d.OffUiThread);
             }

@@ -28,6 +28,7 @@ namespace MelvaZo.Tests
             using (Dialogs d = new Dialogs(true))
             {
                 Assert.True(f.OpenDir(dir));
+                Assert.True(f.NameFilter_textBox.TextBox.Width >= 120);
                 Assert.Equal(3, f.exGrid1.RowCount);
                 var sizes = Enumerable.Range(0, 3).ToDictionary(i => Cell(f, i, "Col_OldFileName"), i => Cell(f, i, "Col_FileSize"));
                 Assert.Equal("1", sizes["a.txt"]);
@@ -40,6 +41,9 @@ namespace MelvaZo.Tests
                 Assert.Equal("a.txt", Cell(f, 0, "Col_OldFileName"));
                 AppFixture.Call(f, "exGrid1_ColumnHeaderMouseClick", f.exGrid1, click);
                 Assert.Equal("sub", Cell(f, 0, "Col_OldFileName"));
+                // a column MySortClass does not order is not sortable
+                AppFixture.Call(f, "exGrid1_ColumnHeaderMouseClick", f.exGrid1, new DataGridViewCellMouseEventArgs(f.exGrid1.Columns["Col_CreationDate"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(SortOrder.None, f.exGrid1.Columns["Col_CreationDate"].HeaderCell.SortGlyphDirection);
 
                 AppFixture.Call(f, "exGrid1_CellDoubleClick", f.exGrid1, new DataGridViewCellEventArgs(nameCol, 0));
                 Assert.Equal(Path.Combine(dir, "sub") + Path.DirectorySeparatorChar, GlobalClass.Main_Current_DirPath);

@@ -110,14 +110,18 @@ namespace MelvaZo.Tests
         {
             using (frmMain f = AppFixture.Main())
             {
-                f.OpenDir(vol.Mount);
-                for (int i = 0; i < 200 && !GlobalClass.Main_Mft.MftFiles.FillDataYn; i++)
+                Action waitIndex = () =>
                 {
+                    for (int i = 0; i < 200 && !GlobalClass.Main_Mft.MftFiles.FillDataYn; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
                     Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
-                Application.DoEvents();
-                Assert.True(GlobalClass.Main_Mft.MftFiles.FillDataYn);
+                    Assert.True(GlobalClass.Main_Mft.MftFiles.FillDataYn);
+                };
+                f.OpenDir(vol.Mount);
+                waitIndex();
                 int row = AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt");
                 Assert.Equal(string.Format("{0:X8}", Inode(vol.P("a.txt"))), f.exGrid1.Rows[row].Cells["Col_Id"].Value);
 
@@ -126,6 +130,19 @@ namespace MelvaZo.Tests
                 Assert.Equal(vol.P("d1") + Path.DirectorySeparatorChar, rows["big.bin"]);
                 Assert.Equal(vol.P("d2") + Path.DirectorySeparatorChar, rows["link.txt"]);
                 Assert.Equal(vol.Mount + Path.DirectorySeparatorChar, rows["d1"]);
+
+                // 刷新 reads the index again; the program's own rename and delete show at once
+                File.WriteAllText(vol.P("d1", "new.txt"), "n");
+                AppFixture.Call(f, "Refresh_toolStripButton_Click", null, null);
+                waitIndex();
+                exGrid g = f.exGrid1;
+                f.KeepHistory_checkBox.Checked = false;
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "new.txt")].Cells["Col_NewFileName"].Value = "renamed.txt";
+                AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
+                g.ClearSelection();
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "renamed.txt")].Selected = true;
+                using (Dialogs d = new Dialogs(true)) AppFixture.Call(f, "DeleteFiles", false);
+                Assert.DoesNotContain("renamed.txt", AppFixture.Names(f));
                 f.ShowChild_checkBox.Checked = false;
             }
         }

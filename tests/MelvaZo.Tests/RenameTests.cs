@@ -37,16 +37,32 @@ namespace MelvaZo.Tests
                 Assert.True(Directory.Exists(Path.Combine(dir, "e")));
                 Assert.True(File.Exists(Path.Combine(dir, "b.txt")));
 
+                // restored from the main window's history item: the list shows the old name again
+                string[] olds = null, paths = null;
+                d.Other = form =>
+                {
+                    frmHistroy hw = form as frmHistroy;
+                    if (hw == null) return false;
+                    exGrid hwg = hw.Get<exGrid>("exGrid1");
+                    olds = AppFixture.Col(hwg, "Col_OldFileName");
+                    paths = AppFixture.Col(hwg, "Col_Path");
+                    hwg.ClearSelection();
+                    for (int r = 0; r < hwg.RowCount; r++) hwg.Rows[r].Selected = olds[r] == "a.txt";
+                    AppFixture.Call(hw, "RestoreName");
+                    hw.Close();
+                    return true;
+                };
+                AppFixture.Call(f, "History_ToolStripMenuItem_Click", null, null);
+                d.Other = null;
+                Assert.Contains("a.txt", olds);
+                Assert.Contains("d" + Path.DirectorySeparatorChar, olds);
+                Assert.All(paths, p => Assert.Equal(dir + Path.DirectorySeparatorChar, p));
+                Assert.True(File.Exists(Path.Combine(dir, "a.txt")));
+                Assert.Contains("a", AppFixture.Names(f));
+
                 frmHistroy h = new frmHistroy();
                 h.Show();
                 exGrid hg = h.Get<exGrid>("exGrid1");
-                Assert.Contains("a.txt", AppFixture.Col(hg, "Col_OldFileName"));
-                Assert.Contains("d" + Path.DirectorySeparatorChar, AppFixture.Col(hg, "Col_OldFileName"));
-                Assert.All(AppFixture.Col(hg, "Col_Path"), p => Assert.Equal(dir + Path.DirectorySeparatorChar, p));
-                hg.ClearSelection();
-                hg.Rows[AppFixture.Row(hg, "Col_OldFileName", "a.txt")].Selected = true;
-                AppFixture.Call(h, "RestoreName");
-                Assert.True(File.Exists(Path.Combine(dir, "a.txt")));
                 Assert.DoesNotContain("a.txt", AppFixture.Col(hg, "Col_OldFileName"));
                 hg.Rows[0].Selected = true;
                 int before = hg.RowCount;
