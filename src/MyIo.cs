@@ -1182,8 +1182,8 @@ namespace MelvaZo
         {
             if (string.IsNullOrEmpty(ext)) return false;
             const string PicExts = "jpg,bmp,gif,png,jpeg,tiff,raw";
-            // A substring test, so parts such as "pg" or "j" also match, and case must match.
-            return PicExts.Contains(ext);
+            // Whole extensions are compared, and case must match.
+            return PicExts.Split(',').Contains(ext);
         }
 
         public static long GetFileSize_Long(long flSize)

@@ -272,13 +272,13 @@ namespace MelvaZo
 
 			//觉得预览窗口大小
 			//预览窗口也应该乘以相应的倍数
-			var bounds = GlobalClass.Print_pd.DefaultPageSettings.Bounds;
+			var bounds = PaperSheet();
 
 			wid = bounds.Width;
-			hei = GlobalClass.Print_pd.DefaultPageSettings.Bounds.Height;
+			hei = bounds.Height;
 
 			this.PrintViewPanel.Size = new Size(wid, hei);
-			// The page bounds, in hundredths of an inch, are used directly as pixels and then
+			// The sheet, in hundredths of an inch, is used directly as pixels and then
 			// scaled by the zoom. For example, a width of 850 at 0.75 gives a panel about 638
 			// wide.
 			this.PrintViewPanel.Scale(new SizeF(this.ViewSizeBl, this.ViewSizeBl));
@@ -296,7 +296,7 @@ namespace MelvaZo
 			}
 
 			//切图图片有效范围 根据图片大小和打印边距一起判断
-			currentPageClip = GetPicRect(GetClip(this.ViewSizeBl), this.img);
+			currentPageClip = GetPicRect(GetClip(this.ViewSizeBl), this.img, this.ViewSizeBl);
 
 			//获得图片的开始的点
 			left = UserFunction.CentiInchesToPiexls(GlobalClass.Print_pd.DefaultPageSettings.Margins.Left);
@@ -336,12 +336,12 @@ namespace MelvaZo
 			Rectangle NowRect;
 
 			//判断边距后整个纸张有效范围
-			var bounds = GlobalClass.Print_pd.DefaultPageSettings.Bounds;
+			var bounds = PaperSheet();
 			// The margins are scaled by the zoom and then subtracted from the scaled page size.
 			// For example, a scaled width of 425 with scaled margins of 40 and 40 gives 345. The
 			// floor of 50 keeps the rectangle usable when the margins take up the whole page.
 			wid = (int)Math.Round(bounds.Width * ViewSizeBl, 0) - right - left;
-			hei = (int)Math.Round((GlobalClass.Print_pd.DefaultPageSettings.Bounds.Height * ViewSizeBl), 0) - bottom - top;
+			hei = (int)Math.Round((bounds.Height * ViewSizeBl), 0) - bottom - top;
 			wid = wid < 50 ? 50 : wid;
 			hei = hei < 50 ? 50 : hei;
 
@@ -351,6 +351,15 @@ namespace MelvaZo
 			Console.WriteLine(UserFunction.CentiInchesToPiexls(margins.Left));
 
 			return NowRect;
+		}
+
+		/// <summary>
+		/// 整张纸的大小(百分之一英寸), 横向时宽高互换; PageSettings.Bounds 在 mono 中是去掉边距后的大小
+		/// </summary>
+		private static Size PaperSheet()
+		{
+			PageSettings ps = GlobalClass.Print_pd.DefaultPageSettings;
+			return ps.Landscape ? new Size(ps.PaperSize.Height, ps.PaperSize.Width) : new Size(ps.PaperSize.Width, ps.PaperSize.Height);
 		}
 
 		/// <summary>
@@ -388,7 +397,7 @@ namespace MelvaZo
 		/// <summary>
 		/// 根据预览区域大小和图片大小按等比例获得图片有效大小
 		/// </summary>
-		private Rectangle GetPicRect(Rectangle PanelClip, Image img)
+		private Rectangle GetPicRect(Rectangle PanelClip, Image img, float ViewSizeBl)
 		{
 			//打印区域范围大于图片宽度
 			//图片高度和打印区域的存在
@@ -397,16 +406,19 @@ namespace MelvaZo
 
 			//预览区域和图片大小有效显示
 			float BlWid, BlHei;
+			// 图片也按预览比例缩放
+			float imgWid = img.Width * ViewSizeBl, imgHei = img.Height * ViewSizeBl;
 			//预览区域比图片
-			BlWid = img.Width / (float)PanelClip.Width;
+			BlWid = imgWid / PanelClip.Width;
 			// A ratio above 1 means the image is larger than the area in that direction.
-			BlHei = img.Height / (float)PanelClip.Height;
+			BlHei = imgHei / PanelClip.Height;
 
 			//有效的显示
 			if (BlWid <= 1 && BlHei <= 1)
 			{
-				// An image that fits is drawn at its own size at the area's top-left corner.
-				retPicRect = new Rectangle(PanelClip.X, PanelClip.Y, img.Width, img.Height);
+				// An image that fits is drawn at its own size, scaled by the zoom, at the area's
+				// top-left corner.
+				retPicRect = new Rectangle(PanelClip.X, PanelClip.Y, (int)imgWid, (int)imgHei);
 			}
 			else
 			{
@@ -416,8 +428,8 @@ namespace MelvaZo
 
 				// The image is divided by the larger ratio to keep its aspect. For example,
 				// 1000x500 in 400x400 gives ratios 2.5 and 1.25, so the result is 400x200.
-				int Wid = (int)(img.Width / BlSizeImg);
-				int Hei = (int)(img.Height / BlSizeImg);
+				int Wid = (int)(imgWid / BlSizeImg);
+				int Hei = (int)(imgHei / BlSizeImg);
 
 				retPicRect = new Rectangle(PanelClip.X, PanelClip.Y, Wid, Hei);
 			}
@@ -494,7 +506,7 @@ namespace MelvaZo
 		{
 			Rectangle Rect;
 			// Printing always uses zoom 1, so the preview zoom does not affect the printed output.
-			Rect = GetPicRect(GetClip(1), this.img);
+			Rect = GetPicRect(GetClip(1), this.img, 1);
 			e.Graphics.DrawImage(this.img, Rect);
 		}
 

@@ -38,6 +38,7 @@ namespace MelvaZo.Tests
         public void TextAndVideoPreviewsShowTheFile()
         {
             string dir = MakeDir();
+            File.WriteAllText(Path.Combine(dir, "calc.m"), "x = 1;");
             using (frmMain f = AppFixture.Main())
             using (Dialogs d = new Dialogs(true))
             {
@@ -54,6 +55,9 @@ namespace MelvaZo.Tests
                 Current(f, "note.txt");
                 AppFixture.Call(f, "Preview_ToolStripMenuItem_Click", null, null);
                 Assert.Equal("预览的文本", seen);
+                Current(f, "calc.m");
+                AppFixture.Call(f, "Preview_ToolStripMenuItem_Click", null, null);
+                Assert.Equal("x = 1;", seen);
                 Current(f, "clip.mp4");
                 AppFixture.Call(f, "Preview_ToolStripMenuItem_Click", null, null);
                 Assert.Equal(Path.Combine(dir, "clip.mp4"), seen);
@@ -70,7 +74,7 @@ namespace MelvaZo.Tests
             using (Dialogs d = new Dialogs(true))
             {
                 f.OpenDir(dir);
-                int w75 = 0, w50 = 0, w150 = 0, pageWidth = 0, landWidth = 0, margin = 0;
+                int w75 = 0, w50 = 0, w150 = 0, pageWidth = 0, landWidth = 0, margin = 0, pic50 = 0, pic100 = 0, sheet = 0, clip = 0, paperHeight = 0;
                 bool kept = false;
                 d.Other = form =>
                 {
@@ -88,6 +92,7 @@ namespace MelvaZo.Tests
                     ToolStripComboBox zoom = p.Get<ToolStripComboBox>("Bl_ToolStripComboBox");
                     w75 = panel.Width;
                     zoom.SelectedItem = "50%"; w50 = panel.Width;
+                    pic50 = p.Get<Rectangle>("currentPageClip").Width;
                     zoom.SelectedItem = "150%"; w150 = panel.Width;
                     pageWidth = GlobalClass.Print_pd.DefaultPageSettings.Bounds.Width;
                     AppFixture.Call(p, "PrintSet_ToolStripButton_Click", null, null);
@@ -95,6 +100,10 @@ namespace MelvaZo.Tests
                     margin = GlobalClass.Print_pd.DefaultPageSettings.Margins.Left;
                     zoom.SelectedItem = "100%";
                     kept = GlobalClass.Print_pd.DefaultPageSettings.Landscape;
+                    pic100 = p.Get<Rectangle>("currentPageClip").Width;
+                    sheet = panel.Width;
+                    paperHeight = GlobalClass.Print_pd.DefaultPageSettings.PaperSize.Height;
+                    clip = ((Rectangle)AppFixture.Call(p, "GetClip", 1f)).Width;
                     AppFixture.Call(p, "Print_ToolStripButton_Click", null, null);
                     p.Close();
                     return true;
@@ -105,6 +114,10 @@ namespace MelvaZo.Tests
                 Assert.True(landWidth > pageWidth);
                 Assert.Equal(UserFunction.mmToInches100(30), margin);
                 Assert.True(kept);
+                // the whole sheet, turned, less the margins on both sides; a small picture follows the zoom
+                Assert.Equal(paperHeight, sheet);
+                Assert.Equal(paperHeight - 2 * UserFunction.CentiInchesToPiexls(margin), clip);
+                Assert.Equal(2 * pic50, pic100);
                 Assert.Null(GlobalClass.Print_pd);
                 for (int i = 0; i < 100 && (!Directory.Exists(pdfDir) || Directory.GetFiles(pdfDir, "*.pdf").Length == pdfs); i++) Thread.Sleep(100);
                 Assert.Equal(pdfs + 1, Directory.GetFiles(pdfDir, "*.pdf").Length);
