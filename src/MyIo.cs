@@ -693,6 +693,9 @@ namespace MelvaZo
         //判断剪切板中是否是剪切的文件
         public static bool GetClipBoardFileCut()
         {
+            // mono 在工作线程上读剪贴板时有时读不到: 在界面线程上读
+            Form ui = CommClass.UiThreadForm();
+            if (ui != null) return (bool)ui.Invoke(new Func<bool>(GetClipBoardFileCut));
             bool b = false;
             IDataObject data = Clipboard.GetDataObject();
             // An empty clipboard gives no data object (mono): nothing to paste.
@@ -722,6 +725,8 @@ namespace MelvaZo
         //在剪切板中获得文件名
         public static string[] getFilesFromClipBoard()
         {
+            Form ui = CommClass.UiThreadForm();
+            if (ui != null) return (string[])ui.Invoke(new Func<string[]>(getFilesFromClipBoard));
             object o = Clipboard.GetData(DataFormats.FileDrop);
             string[] filenames = null;
             // Returns null, not an empty array, when there are no files; callers test for null.
