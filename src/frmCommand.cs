@@ -126,7 +126,6 @@ namespace MelvaZo
                     this.exGrid1.Rows.Remove(curRow);
                     this.cmdList.RemoveAt(i);
 
-
                     this.DataChangeYn = true;
                 }
             }
