@@ -1296,7 +1296,7 @@ namespace MelvaZo
                 trashName = Path.GetFileNameWithoutExtension(name) + "." + i + Path.GetExtension(name);
             Directory.CreateDirectory(Path.Combine(trash, "files"));
             Directory.CreateDirectory(Path.Combine(trash, "info"));
-            if (dirYn) Directory.Move(path, Path.Combine(trash, "files", trashName));
+            if (dirYn) Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(path, Path.Combine(trash, "files", trashName));
             else File.Move(path, Path.Combine(trash, "files", trashName));
             File.WriteAllText(Path.Combine(trash, "info", trashName + ".trashinfo"), "[Trash Info]\nPath=" + Uri.EscapeUriString(path) + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n");
         }

@@ -144,6 +144,22 @@ namespace MelvaZo.Tests
                 using (Dialogs d = new Dialogs(true)) AppFixture.Call(f, "DeleteFiles", false);
                 Assert.DoesNotContain("renamed.txt", AppFixture.Names(f));
                 f.ShowChild_checkBox.Checked = false;
+
+                // a folder goes to the trash on another file system, whole
+                Directory.CreateDirectory(vol.P("killme", "inner"));
+                File.WriteAllText(vol.P("killme", "inner", "k.txt"), "k");
+                AppFixture.Call(f, "Refresh_toolStripButton_Click", null, null);
+                waitIndex();
+                string home = app.NewDir("ntfstrash");
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+                g.ClearSelection();
+                g.Rows[AppFixture.Row(g, "Col_OldFileName", "killme")].Selected = true;
+                using (Dialogs d = new Dialogs(true)) AppFixture.Call(f, "DeleteFiles", true);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+                Assert.False(Directory.Exists(vol.P("killme")));
+                Assert.DoesNotContain("killme", AppFixture.Names(f));
+                Assert.Equal("k", File.ReadAllText(Path.Combine(home, "Trash", "files", "killme", "inner", "k.txt")));
+                Assert.True(File.Exists(Path.Combine(home, "Trash", "info", "killme.trashinfo")));
             }
         }
     }
