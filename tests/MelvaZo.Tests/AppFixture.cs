@@ -63,6 +63,13 @@ namespace MelvaZo.Tests
             return Enumerable.Range(0, g.RowCount).Single(r => (string)g.Rows[r].Cells[col].Value == value);
         }
 
+        /// <summary> Selects the main window's rows of those file names, and only them. </summary>
+        public static void Select(frmMain f, params string[] names)
+        {
+            f.exGrid1.ClearSelection();
+            foreach (string name in names) f.exGrid1.Rows[Row(f.exGrid1, "Col_OldFileName", name)].Selected = true;
+        }
+
         /// <summary> Calls a form's private handler, as the control's event would. </summary>
         public static object Call(object target, string method, params object[] args)
         {

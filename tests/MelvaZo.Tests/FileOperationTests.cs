@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,13 +10,6 @@ namespace MelvaZo.Tests
     {
         readonly AppFixture app;
         public FileOperationTests(AppFixture app) { this.app = app; }
-
-        static void Select(frmMain f, params string[] names)
-        {
-            f.exGrid1.ClearSelection();
-            for (int i = 0; i < f.exGrid1.RowCount; i++)
-                if (names.Contains((string)f.exGrid1.Rows[i].Cells["Col_OldFileName"].Value)) f.exGrid1.Rows[i].Selected = true;
-        }
 
         [Fact]
         public void DeleteAsksOnceAndCancelKeepsFiles()
@@ -31,7 +23,7 @@ namespace MelvaZo.Tests
             using (Dialogs d = new Dialogs(false))
             {
                 f.OpenDir(dir);
-                Select(f, "a.txt", "b.txt", "d");
+                AppFixture.Select(f, "a.txt", "b.txt", "d");
                 AppFixture.Call(f, "DeleteFiles", false);
                 Assert.Equal(4, f.exGrid1.RowCount);
                 Assert.Contains("3", d.All);
@@ -43,7 +35,7 @@ namespace MelvaZo.Tests
 
                 // to the recycle bin: the desktop trash under XDG_DATA_HOME
                 System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-                Select(f, "keep.txt");
+                AppFixture.Select(f, "keep.txt");
                 AppFixture.Call(f, "DeleteFiles", true);
                 Assert.Equal("k", File.ReadAllText(Path.Combine(dir, "Trash", "files", "keep.txt")));
                 Assert.Contains("Path=" + Path.Combine(dir, "keep.txt"), File.ReadAllText(Path.Combine(dir, "Trash", "info", "keep.txt.trashinfo")));
@@ -86,7 +78,7 @@ namespace MelvaZo.Tests
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
                 Assert.Empty(AppFixture.Names(f));
                 f.OpenDir(src);
-                Select(f, "a.txt", "d");
+                AppFixture.Select(f, "a.txt", "d");
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
                 f.OpenDir(dest);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
@@ -101,12 +93,12 @@ namespace MelvaZo.Tests
                 Assert.Empty(Directory.GetFiles(Path.Combine(dirs, "d")));
 
                 f.OpenDir(src);
-                Select(f, "a.txt");
+                AppFixture.Select(f, "a.txt");
                 AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
                 Assert.Contains("a - 副本.txt", AppFixture.Names(f));
 
-                Select(f, "a.txt");
+                AppFixture.Select(f, "a.txt");
                 AppFixture.Call(f, "Cut_ToolStripMenuItem_Click", null, null);
                 f.OpenDir(dirs);
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);

@@ -139,8 +139,7 @@ namespace MelvaZo.Tests
                 f.KeepHistory_checkBox.Checked = false;
                 g.Rows[AppFixture.Row(g, "Col_OldFileName", "new.txt")].Cells["Col_NewFileName"].Value = "renamed.txt";
                 AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
-                g.ClearSelection();
-                g.Rows[AppFixture.Row(g, "Col_OldFileName", "renamed.txt")].Selected = true;
+                AppFixture.Select(f, "renamed.txt");
                 using (Dialogs d = new Dialogs(true)) AppFixture.Call(f, "DeleteFiles", false);
                 Assert.DoesNotContain("renamed.txt", AppFixture.Names(f));
                 f.ShowChild_checkBox.Checked = false;
@@ -152,8 +151,7 @@ namespace MelvaZo.Tests
                 waitIndex();
                 string home = app.NewDir("ntfstrash");
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
-                g.ClearSelection();
-                g.Rows[AppFixture.Row(g, "Col_OldFileName", "killme")].Selected = true;
+                AppFixture.Select(f, "killme");
                 using (Dialogs d = new Dialogs(true)) AppFixture.Call(f, "DeleteFiles", true);
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
                 Assert.False(Directory.Exists(vol.P("killme")));
@@ -211,9 +209,7 @@ namespace MelvaZo.Tests
                 Assert.Equal(new[] { "工作", "闲置", "项目" }, GlobalClass.MainTagNameDicts.Values.OrderBy(v => v).ToArray());
                 short work = GlobalClass.MainTagNameDicts.Single(kv => kv.Value == "工作").Key;
 
-                f.exGrid1.ClearSelection();
-                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Selected = true;
-                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Selected = true;
+                AppFixture.Select(f, "a.txt", "b.txt");
                 AppFixture.Call(f, "SetSelectedTag", work, true);
                 Assert.Equal("工作", f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Cells["Col_Tag"].Value);
 
@@ -240,9 +236,7 @@ namespace MelvaZo.Tests
                 Assert.Contains("工作", GlobalClass.MainTagNameDicts.Values);
                 Assert.DoesNotContain("闲置", GlobalClass.MainTagNameDicts.Values);
 
-                f.exGrid1.ClearSelection();
-                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Selected = true;
-                f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "b.txt")].Selected = true;
+                AppFixture.Select(f, "a.txt", "b.txt");
                 AppFixture.Call(f, "SetSelectedTag", work, false);
                 Assert.Equal("", f.exGrid1.Rows[AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt")].Cells["Col_Tag"].Value);
                 GlobalClass.MainXml.GetFileTagDataFromBinaryFile();
