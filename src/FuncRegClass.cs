@@ -11,7 +11,7 @@ namespace MelvaZo
 
         public const string patternField = @"\[\w{1,20}\]";//[字段名称]
 
-        public const string patternFunction = @"[A-z]{3,}\(";//函数必须由3位字母以上组成
+        public const string patternFunction = @"[A-Za-z]{3,}\(";//函数必须由3位字母以上组成
 
         /// <summary>
         /// Matches &lt;%...%&gt; with 1 to 100 characters containing no '%', '^' or '&gt;'.
@@ -40,9 +40,10 @@ namespace MelvaZo
         public static string GetRegexFilter(string filter)
         {
 
-            // Backslashes are removed first so the escaped dots added next are not stripped.
+            // Backslashes are removed first so the escapes added next are not stripped; every
+            // regex character but the two wildcards then stands for itself.
             filter = filter.Replace(@"\", "");
-            filter = filter.Replace(".", @"\.");
+            filter = Regex.Escape(filter).Replace(@"\*", "*").Replace(@"\?", "?");
             filter = filter.Replace("*", ".*");
             if (filter.Contains("?"))
             {

@@ -609,6 +609,12 @@ namespace MelvaZo
                     destFolder = GetSameXFileName(sourceFolder);
 
                 }
+                // A destination inside the source would be copied into itself again and again.
+                if (destFolder.StartsWith(sourceFolder))
+                {
+                    errColl.Add("不能将文件夹 " + sourceFolder + " 复制到它自己的子文件夹中!");
+                    return 0;
+                }
 
                 if (!Directory.Exists(destFolder))
                 {
@@ -836,6 +842,13 @@ namespace MelvaZo
                     else
                     {
                         Exists = Directory.Exists(s1);
+                    }
+                    // A name that differs only in letter case finds the entry itself where the file
+                    // system ignores case; only another entry (another file id) is a clash.
+                    if (Exists && string.Equals(s1, oldPath, StringComparison.OrdinalIgnoreCase))
+                    {
+                        MyFileInfoClass a = new MyFileInfoClass(), b = new MyFileInfoClass();
+                        Exists = !(Win32.GetFileInformation(s1, ref a) && Win32.GetFileInformation(oldPath, ref b) && a.id == b.id);
                     }
 
                     if (fln.FileName != NewFileName)

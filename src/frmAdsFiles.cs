@@ -61,9 +61,10 @@ namespace MelvaZo
                 return;
             }
             // Both virtual grids drop their rows before adsFiles is replaced, so no cell request
-            // indexes the old list.
+            // indexes the old list; with no stream row left, nothing can be saved.
             exGrid_Ads.RowCount = 0;
             exGrid_FIles.RowCount = 0;
+            Save_toolStripButton.Enabled = false;
             adsFiles = new List<AdsFileInfoStruct>();
             MftDataRead mdr = new MftDataRead();
             // The exclusion list is read only here, so edits to the text box apply on the next
@@ -267,8 +268,9 @@ namespace MelvaZo
         private void exGrid_FIles_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             // The stream grid is emptied before currentIndex changes, so it never reads another
-            // file's list.
+            // file's list; Save waits for a stream row to be shown again.
             exGrid_Ads.RowCount = 0;
+            Save_toolStripButton.Enabled = false;
             currentIndex = e.RowIndex;
             ShowAdsNames();
         }

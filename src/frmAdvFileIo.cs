@@ -64,9 +64,9 @@ namespace MelvaZo
             string[] tmpFiles = MyIo.OpenFiles();
             if (tmpFiles != null)
             {
-                exGrid1.RowCount += tmpFiles.Length;
                 for (int i = 0; i < tmpFiles.Length; i++)
                     FileInfoLst.Add(new xFileInfoClass(tmpFiles[i], ""));
+                exGrid1.RowCount += tmpFiles.Length;
                 exGrid1.FirstDisplayedScrollingRowIndex = exGrid1.RowCount - 1;
             }
         }

@@ -150,6 +150,7 @@ namespace MelvaZo
                 // virtual grid fetch its values again in the new order.
                 this.cmdList.Sort(CompareXh);
                 GlobalClass.MainXml.SaveCommandXml(this.cmdList);
+                this.DataChangeYn = false;
 
                 this.exGrid1.Refresh();
             }
@@ -288,7 +289,8 @@ namespace MelvaZo
                 }
                 else if (colName == "Col_xh")
                 {
-                    cmdList[e.RowIndex].xh = Convert.ToInt32(e.Value);
+                    // A cleared cell comes as DBNull and gives order number 0.
+                    cmdList[e.RowIndex].xh = Convert.IsDBNull(e.Value) ? 0 : Convert.ToInt32(e.Value);
                 }
 
                 // Any pushed edit marks the data as changed, even if the value is the same.

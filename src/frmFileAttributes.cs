@@ -111,17 +111,16 @@ namespace MelvaZo
 				return;
 			}
 
-			//先增加行以便迅速显示文件列表
-			exGrid1.RowCount = exGrid1.RowCount + filenames.Length;
 			//添加文件属性列表
 			for (int i = 0; i < filenames.Length; i++)
 			{
+				// A path that does not exist is still listed, with default times and all flags
+				// false; so is one whose times cannot be read, so grid row i stays list item i.
+				xFileInfoClass xFileInfo = new xFileInfoClass();
+				xFileInfo.FilePath = filenames[i];
+				FileInfoLst.Add(xFileInfo);
 				try
 				{
-					xFileInfoClass xFileInfo = new xFileInfoClass();
-					xFileInfo.FilePath = filenames[i];
-					// A path that does not exist is still listed, with default times and all flags
-					// false.
 					if (File.Exists(xFileInfo.FilePath))
 					{
 						xFileInfo.LastWriteTime = File.GetLastWriteTime(xFileInfo.FilePath);
@@ -132,10 +131,11 @@ namespace MelvaZo
 						xFileInfo.Att_ReadOnly = ((att & FileAttributes.ReadOnly) == FileAttributes.ReadOnly);
 						xFileInfo.Att_System = ((att & FileAttributes.System) == FileAttributes.System);
                     }
-					FileInfoLst.Add(xFileInfo);
 				}
 				catch{}
 			}
+			//列表填好后再增加行
+			exGrid1.RowCount = exGrid1.RowCount + filenames.Length;
 			// Scrolls to the last row so the new files are in view.
 			exGrid1.FirstDisplayedScrollingRowIndex = exGrid1.RowCount - 1;
 		}
@@ -206,15 +206,19 @@ namespace MelvaZo
 								finfo.Attributes = xFileInfo.Att_System ? finfo.Attributes | FileAttributes.System : finfo.Attributes & ~FileAttributes.System;
 							}
 							// The mark and the cleared flag are set only when every step
-							// succeeded; a row that throws keeps ChangeYn and an empty Result, so
+							// succeeded; a row that throws keeps ChangeYn and shows the error, so
 							// it is tried again on the next save.
 							xFileInfo.Result = "已处理";
 							xFileInfo.ChangeYn = false;
 						}
-						catch{}
+						catch (Exception ex)
+						{
+							xFileInfo.Result = "错误:" + ex.Message;
+						}
 					}
 				}
 			}
+			exGrid1.InvalidateColumn(7);
 		}
 
 		/// <summary>
@@ -299,6 +303,15 @@ namespace MelvaZo
 		private void AddFiles_toolStripButton_Click(object sender, System.EventArgs e)
 		{
 			AddFiles();
+		}
+
+		//新增行: 行数取自行数框
+		private void Add_ToolStripButton_Click(object sender, System.EventArgs e)
+		{
+			int AddNum = Convert.ToInt32(AddNum_toolStripComboBox.Text);
+			for (int i = 0; i < AddNum; i++)
+				FileInfoLst.Add(new xFileInfoClass());
+			exGrid1.RowCount += AddNum;
 		}
 
 		private void exGrid1_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
@@ -423,6 +436,7 @@ namespace MelvaZo
 			this.Add_ToolStripButton.Size = new System.Drawing.Size(30, 25);
 			this.Add_ToolStripButton.Text = "2";
 			this.Add_ToolStripButton.ToolTipText = "新增表格行\u007F";
+			this.Add_ToolStripButton.Click += new System.EventHandler(this.Add_ToolStripButton_Click);
 			// 
 			// Del_ToolStripButton
 			// 

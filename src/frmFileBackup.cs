@@ -79,17 +79,17 @@ namespace MelvaZo
                 MessageBox.Show("目标目录路径不正确!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            // Runs on the trimmed text before the trailing separator is added, and rejects the
-            // pair when either path string contains the other.
-            if (this.SourceDir.Contains(this.DestDir) || this.DestDir.Contains(this.SourceDir))
-            {
-                MessageBox.Show("源目录和目标目录互相包含！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return false;
-            }
             // Both folders end in a separator from here on, so a relative file path can be
             // appended directly.
             this.SourceDir = this.SourceDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.SourceDir : (this.SourceDir + Path.DirectorySeparatorChar);
             this.DestDir = this.DestDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? this.DestDir : (this.DestDir + Path.DirectorySeparatorChar);
+            // Runs on the folders with their trailing separator, so a sibling that only shares a
+            // name prefix passes; letter case is ignored, as folder names are on Windows.
+            if (this.SourceDir.StartsWith(this.DestDir, StringComparison.OrdinalIgnoreCase) || this.DestDir.StartsWith(this.SourceDir, StringComparison.OrdinalIgnoreCase))
+            {
+                MessageBox.Show("源目录和目标目录互相包含！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
             this.GetTypeExtFilter();
             this.GetFileSizeFilter();
             this.GetModiDateFilter();

@@ -174,8 +174,8 @@ namespace MelvaZo
 
         private void exGrid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // RowIndex -1 is the header row.
-            if (exGrid1.Columns[e.ColumnIndex].Name == "Col_Path" &&
+            // RowIndex -1 is the header row, ColumnIndex -1 the row header.
+            if (e.ColumnIndex > -1 && exGrid1.Columns[e.ColumnIndex].Name == "Col_Path" &&
                 e.RowIndex > -1)
             {
                 string selValue = exGrid1.CurrentCell.Value.ToString();

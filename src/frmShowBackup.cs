@@ -67,13 +67,12 @@ namespace MelvaZo
                     {
                         if (!System.IO.Directory.Exists(DestFile))
                         {
-                            ShowInfoLst.Add(new Str_Str_StrClass(SourceFile, DestFile, "已复制"));
                             System.IO.Directory.CreateDirectory(DestFile);
+                            ShowInfoLst.Add(new Str_Str_StrClass(SourceFile, DestFile, "已复制"));
                             // Every ShowInfoLst entry must be followed by one grid row, because
                             // the grid runs in virtual mode and reads rows by index from
                             // ShowInfoLst.
                             exGrid1.Invoke(GridAddRow1);
-                            countN++;
                         }
                         continue;
                     }
@@ -87,8 +86,7 @@ namespace MelvaZo
                         }
                         if (!System.IO.File.Exists(DestFile))
                         {
-                            CopyFile(SourceFile, DestFile, false, ref yn, ref YnOverWrite, GridAddRow1);
-                            countN++;
+                            if (CopyFile(SourceFile, DestFile, false, ref yn, ref YnOverWrite, GridAddRow1)) countN++;
                         }
                         else
                         {
@@ -103,7 +101,7 @@ namespace MelvaZo
                                 // set, if the sizes differ; equal time and size skip the file.
                                 if (myf.FileWriteTime > m.FileWriteTime || (SameSzieYn && myf.FileSize != m.FileSize))
                                 {
-                                    CopyFile(SourceFile, DestFile, true, ref yn, ref YnOverWrite, GridAddRow1);
+                                    if (CopyFile(SourceFile, DestFile, true, ref yn, ref YnOverWrite, GridAddRow1)) countN++;
                                     continue;
                                 }
                             }
@@ -121,9 +119,8 @@ namespace MelvaZo
             {
                 this.Invoke(new Action(Close));
             }
-            // The total counts every entry in ShowInfoLst, which includes created folders and
-            // failed copies.
-            showTxt = "备份文件已完成,共复制了" + ShowInfoLst.Count.ToString() + "个文件！";
+            // The total counts the files copied, not created folders or failed copies.
+            showTxt = "备份文件已完成,共复制了" + countN.ToString() + "个文件！";
             this.Info_textBox.Invoke(ShowInfoText1);
             DoneYn = true;
         }
@@ -321,6 +318,13 @@ namespace MelvaZo
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Work that stopped on an error outside a single file (a folder that cannot be read)
+            // is over too: the error is shown and the form may close.
+            if (e.Error != null)
+            {
+                DoneYn = true;
+                CommClass.ShowErrDialog(e.Error);
+            }
             if (ExitYn)
             {
                 Close();

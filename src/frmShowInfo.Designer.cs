@@ -49,6 +49,7 @@ namespace MelvaZo
             this.Name = "frmShowInfo";
             this.Text = "提示";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmShowInfo_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShowInfo_FormClosing);
             this.Load += new System.EventHandler(this.frmShowInfo_Load);
             this.ResumeLayout(false);
         }

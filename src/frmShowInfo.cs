@@ -13,6 +13,8 @@ namespace MelvaZo
         bool ShowChildYn;
         List<string>  fnLst;
         string ThePath;
+        // A worker thread reports to this window until its work is completed
+        bool WorkingYn;
 
         MyIo theIo = new MyIo();
         public frmShowInfo()
@@ -48,6 +50,7 @@ namespace MelvaZo
         {
             Action act = () =>
             {
+                WorkingYn = false;
                 this.Close();
             };
             this.Invoke(act);
@@ -55,6 +58,7 @@ namespace MelvaZo
         public void PasteFiles()
         {
             theIo.PasteWithDirYn = PasteWithDirYn;
+            WorkingYn = true;
             // Clipboard access needs an STA thread; a plain new thread is MTA.
             System.Threading.Thread thd1 = new System.Threading.Thread(theIo.PasteFileFromClipborad);
             thd1.SetApartmentState(System. Threading.ApartmentState.STA);
@@ -63,6 +67,7 @@ namespace MelvaZo
         public void PasteOnlyDirs()
         {
             theIo.PasteOnlyDirYn = PasteOnlyDirYn;
+            WorkingYn = true;
             System.Threading.Thread thd1 = new System.Threading.Thread(theIo.PasteFileFromClipborad);
             thd1.SetApartmentState(System.Threading.ApartmentState.STA);
             thd1.Start();
@@ -74,6 +79,7 @@ namespace MelvaZo
             this.ToRecyclerYn = _toRecyclerYn;
             this.ShowChildYn = _showChildYn;
             fnLst = _fnLst;
+            WorkingYn = true;
             System.Threading.Thread thd = new System.Threading.Thread(StartDeleteFile);
             thd.Start();
         }
@@ -101,6 +107,7 @@ namespace MelvaZo
             EscButton.Invalidate();
             fnLst = _fnLst;
             ThePath = _thePath;
+            WorkingYn = true;
             System.Threading.Thread thd1 = new System.Threading.Thread(StartMoveFile);
             thd1.Start();
         }
@@ -168,6 +175,17 @@ namespace MelvaZo
         private void frmShowInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
              MyIo.CancelYn = true;
+        }
+
+        private void frmShowInfo_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // While a worker still reports here, closing only cancels its work; the worker closes
+            // the window when it ends, so it never invokes on a closed window.
+            if (WorkingYn)
+            {
+                MyIo.CancelYn = true;
+                e.Cancel = true;
+            }
         }
 
     }

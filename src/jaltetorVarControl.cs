@@ -584,6 +584,7 @@ namespace MelvaZo
                    }
                }
            }
+           base.OnLeave(e);
        }
 
        protected override void OnValidated(EventArgs e)
@@ -597,7 +598,8 @@ namespace MelvaZo
        {
            get
            {
-               return FormatValue();
+               // MinDate is the empty date, so it is handed on as empty text.
+               return Value == MinDate ? "" : FormatValue();
            }
            set
            {

@@ -370,8 +370,8 @@ namespace MelvaZo
 
             Dictionary<string, int> fileNameIds = new Dictionary<string, int>();
             MyDirInfo currentDir = null;
-            // The current folder comes from global state. If GetDir returns null, the loop below
-            // throws.
+            // The current folder comes from global state. A folder not in the index (or on another
+            // drive) gives null, as an unfilled index does.
             if (GlobalClass.Main_Current_DirPath == GlobalClass.Main_CurrentDriveLetter)
             {
                 currentDir = this.MainDir;
@@ -379,6 +379,10 @@ namespace MelvaZo
             else
             {
                 currentDir = GlobalClass.Main_Mft.MftFiles.GetDir(GlobalClass.Main_Current_DirPath, true);
+            }
+            if (currentDir == null)
+            {
+                return null;
             }
             // Dictionary.Add throws if a file and a folder share the same name.
             foreach (MyFileInfoClass item in currentDir.ChildFiles)
@@ -542,7 +546,7 @@ namespace MelvaZo
             if (Convert.ToInt32(arr[mid]) < num)
                 return TwoSelect(mid + 1, max, num, arr);
             else
-                return TwoSelect(mid, mid - 1, num, arr);
+                return TwoSelect(min, mid, num, arr);
         }
 
 

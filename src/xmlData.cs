@@ -50,8 +50,7 @@ namespace MelvaZo
             FillDirDict(); //填充 重命名历史记录中 目录id的字典
         }
         /// <summary>
-        /// Errors are written to the console only; callers that ignore the return value never learn
-        /// a save failed.
+        /// An error is shown to the user, and false is returned.
         /// </summary>
         public bool SaveXml(XElement xml, string xmlFileName)
         {
@@ -63,7 +62,7 @@ namespace MelvaZo
             }
             catch (Exception ex)
             {
-                Console.WriteLine("保存xml文件时发生错误：" + ex.Message);
+                MessageBox.Show("保存xml文件时发生错误：" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return YorN;
         }

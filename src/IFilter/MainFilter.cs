@@ -34,7 +34,10 @@ namespace IFilter
         {
             IFilter filter = loadIFilter(filename);
             if (filter != null)
+            {
+                Marshal.ReleaseComObject(filter);
                 return true;
+            }
             return false;
         }
 

@@ -104,6 +104,15 @@ namespace MelvaZo.Tests
                 AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
                 Assert.Contains("a.txt", AppFixture.Names(f));
                 Assert.False(File.Exists(Path.Combine(src, "a.txt")));
+
+                // a folder pasted into its own sub-folder is refused
+                f.OpenDir(src);
+                AppFixture.Select(f, "d");
+                AppFixture.Call(f, "Copy_ToolStripMenuItem_Click", null, null);
+                f.OpenDir(Path.Combine(src, "d", "e"));
+                AppFixture.Call(f, "Paste_ToolStripMenuItem_Click", null, null);
+                Assert.Contains("自己的子文件夹", d.All);
+                Assert.Empty(AppFixture.Names(f));
             }
         }
 

@@ -56,6 +56,14 @@ namespace MelvaZo.Tests
                 f.RefreshList();
                 Assert.Contains("过滤条件不正确", d.All);
                 Assert.Equal(new[] { "big.txt", "report.txt", "sub" }, AppFixture.Names(f));
+                // a wildcard's other characters stand for themselves
+                File.WriteAllText(Path.Combine(dir, "a(1)+.txt"), "p");
+                File.WriteAllText(Path.Combine(dir, "a1.txt"), "p");
+                f.NameFilter_textBox.Text = "a(1)+*";
+                f.RefreshList();
+                Assert.Equal(new[] { "a(1)+.txt", "sub" }, AppFixture.Names(f));
+                File.Delete(Path.Combine(dir, "a(1)+.txt"));
+                File.Delete(Path.Combine(dir, "a1.txt"));
                 f.NameFilter_textBox.Text = "";
                 f.Logic_comboBox.SelectedIndex = 0;
 

@@ -125,6 +125,23 @@ namespace MelvaZo.Tests
                 int row = AppFixture.Row(f.exGrid1, "Col_OldFileName", "a.txt");
                 Assert.Equal(string.Format("{0:X8}", Inode(vol.P("a.txt"))), f.exGrid1.Rows[row].Cells["Col_Id"].Value);
 
+                // the stream window: a new scan that finds no stream leaves nothing to save
+                using (frmAdsFiles w = new frmAdsFiles())
+                {
+                    w.Show();
+                    AppFixture.Call(w, "ScanAdsFile");
+                    exGrid files = w.Get<exGrid>("exGrid_FIles"), streams = w.Get<exGrid>("exGrid_Ads");
+                    files.CurrentCell = files[0, AppFixture.Row(files, "Col_FileName", "big.bin")];
+                    streams.CurrentCell = streams[0, AppFixture.Row(streams, "Col_AdsName", "secret")];
+                    ToolStripButton save = w.Get<ToolStripButton>("Save_toolStripButton");
+                    Assert.True(save.Enabled);
+                    var all = new MftDataRead { AdsNotName = "" }.ReadAdsFiles(new DriveInfo(vol.Mount)).Values.SelectMany(l => l).Select(a => a.Name);
+                    w.Get<ToolStripTextBox>("NoNamesText_toolStripTextBox").Text = string.Join(",", all);
+                    AppFixture.Call(w, "ScanAdsFile");
+                    Assert.Equal(0, files.RowCount);
+                    Assert.False(save.Enabled);
+                }
+
                 f.ShowChild_checkBox.Checked = true;
                 var rows = Enumerable.Range(0, f.exGrid1.RowCount).ToDictionary(r => (string)f.exGrid1.Rows[r].Cells["Col_OldFileName"].Value, r => (string)f.exGrid1.Rows[r].Cells["Col_Path"].Value);
                 Assert.Equal(vol.P("d1") + Path.DirectorySeparatorChar, rows["big.bin"]);

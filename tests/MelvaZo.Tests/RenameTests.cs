@@ -63,6 +63,8 @@ namespace MelvaZo.Tests
                 frmHistroy h = new frmHistroy();
                 h.Show();
                 exGrid hg = h.Get<exGrid>("exGrid1");
+                // a double click on a row header opens nothing
+                AppFixture.Call(h, "exGrid1_CellDoubleClick", null, new DataGridViewCellEventArgs(-1, 0));
                 Assert.DoesNotContain("a.txt", AppFixture.Col(hg, "Col_OldFileName"));
                 hg.Rows[0].Selected = true;
                 int before = hg.RowCount;

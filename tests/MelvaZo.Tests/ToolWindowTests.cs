@@ -104,6 +104,15 @@ namespace MelvaZo.Tests
                 g.Rows[0].Selected = true;
                 AppFixture.Call(f, "DeleteRow");
                 Assert.Equal(0, g.RowCount);
+
+                // a file whose time cannot be read (past year 9999) keeps its row
+                string bad = Path.Combine("/dev/shm", "melvazo-" + Guid.NewGuid().ToString("N") + ".txt");
+                File.WriteAllText(bad, "b");
+                NtfsVolume.Run("touch -d @400000000000 '" + bad + "'");
+                d.OpenFiles = new[] { bad, file };
+                AppFixture.Call(f, "AddFiles");
+                Assert.Equal(new[] { bad, file }, AppFixture.Col(g, "Col_FilePath"));
+                File.Delete(bad);
                 f.Close();
             }
         }
@@ -128,7 +137,15 @@ namespace MelvaZo.Tests
                 Assert.False((bool)AppFixture.Call(f, "SaveData"));
                 Assert.Contains("命令重复", d.All);
                 g["Col_Command", start + 1].Value = "";
+                // an order number cleared in its cell comes as DBNull (as the grid parses "") and is 0
+                g["Col_xh", start + 1].Value = DBNull.Value;
+                Assert.Equal(0, g["Col_xh", start + 1].Value);
+                g["Col_xh", start + 1].Value = start + 2;
                 Assert.True((bool)AppFixture.Call(f, "SaveData"));
+                // after a save, closing asks nothing
+                int asked = d.Seen.Count;
+                AppFixture.Call(f, "frmCommand_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(asked, d.Seen.Count);
                 g.CurrentCell = g["Col_Command", start];
                 AppFixture.Call(f, "RunCommand");
                 for (int i = 0; i < 50 && !File.Exists(outFile); i++) Thread.Sleep(100);
@@ -174,6 +191,12 @@ namespace MelvaZo.Tests
                 f.Get<TextBox>("DestDir_textBox").Text = Path.Combine(src, "sub");
                 run();
                 Assert.Contains("互相包含", d.All);
+                // a sibling that shares the name's start is no nested folder
+                int said = d.Seen.Count;
+                f.Get<TextBox>("DestDir_textBox").Text = app.NewDir(Path.GetFileName(src));
+                run();
+                Assert.Equal(said, d.Seen.Count);
+                Assert.True(File.Exists(Path.Combine(f.Get<TextBox>("DestDir_textBox").Text, "a.txt")));
 
                 f.Get<TextBox>("DestDir_textBox").Text = dest;
                 f.Get<ComboBox>("ExtFilter_ComboBox").Text = "txt";
@@ -199,6 +222,14 @@ namespace MelvaZo.Tests
                 Assert.False(File.Exists(Path.Combine(dest, "extra.txt")));
                 Assert.True(File.Exists(Path.Combine(dest, "a.txt")));
                 f.Close();
+
+                // a source folder gone once the work starts: the error is shown and the window closes
+                d.Other = null;
+                frmShowBackup s2 = new frmShowBackup { SourceDir = Path.Combine(src, "gone") + Path.DirectorySeparatorChar, DestDir = dest + Path.DirectorySeparatorChar };
+                s2.Show();
+                for (int i = 0; i < 100 && !d.All.Contains("gone"); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                s2.Close();
+                Assert.True(s2.IsDisposed);
             }
         }
     }
