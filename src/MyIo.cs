@@ -861,8 +861,16 @@ namespace MelvaZo
                         {
                             try
                             {
-                                // Directory.Move renames both files and folders.
-                                Directory.Move(oldPath, s1);
+                                // Directory.Move renames both files and folders. It refuses a name that
+                                // differs only in letter case, so that rename goes through a free
+                                // temporary name.
+                                string fromPath = oldPath;
+                                if (string.Equals(oldPath, s1, StringComparison.OrdinalIgnoreCase))
+                                {
+                                    fromPath = oldPath + "." + Guid.NewGuid().ToString("N");
+                                    Directory.Move(oldPath, fromPath);
+                                }
+                                Directory.Move(fromPath, s1);
                                 NewFileNameDict.Remove(fln.id);
                                 if (AutoSaveYn)
                                 {

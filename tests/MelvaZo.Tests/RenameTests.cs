@@ -81,6 +81,23 @@ namespace MelvaZo.Tests
                 h.Show();
                 Assert.Equal(new[] { dir + Path.DirectorySeparatorChar }, AppFixture.Col(h.Get<exGrid>("exGrid1"), "Col_Path"));
                 h.Close();
+
+                // on a volume that ignores letter case (as Windows' do), a name may change only its case:
+                // the entry itself is no clash
+                string img = Path.Combine(app.NewDir("ci"), "ci.img"), mnt = app.NewDir("cimnt");
+                NtfsVolume.Run("truncate -s 16M '" + img + "' && mkntfs -F -f -q '" + img + "' && lowntfs-3g -o ignore_case '" + img + "' '" + mnt + "' && echo a > '" + mnt + "/a.txt'");
+                try
+                {
+                    f.OpenDir(mnt);
+                    f.ShowExt_checkBox.Checked = true;
+                    g.Rows[AppFixture.Row(g, "Col_OldFileName", "a.txt")].Cells["Col_NewFileName"].Value = "A.txt";
+                    int said = d.Seen.Count;
+                    AppFixture.Call(f, "Rename_ToolStripMenuItem_Click", null, null);
+                    // no error list; this volume keeps names in lower case, so the name is still a.txt
+                    Assert.Equal(said, d.Seen.Count);
+                    Assert.Equal("a\n", File.ReadAllText(Directory.GetFiles(mnt).Single()));
+                }
+                finally { NtfsVolume.Run("umount -l '" + mnt + "'"); }
             }
         }
 
