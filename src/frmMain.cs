@@ -264,7 +264,7 @@ namespace MelvaZo
         private void exGrid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.RowIndex >= FileLst.Count) return;
-            if (exGrid1.Columns[e.ColumnIndex].Name == DefineClass.TbField_NewFileName) return;
+            if (e.ColumnIndex >= 0 && exGrid1.Columns[e.ColumnIndex].Name == DefineClass.TbField_NewFileName) return;
             MyFileInfoClass f = FileLst[e.RowIndex];
             string full = MyIo.GetFullPath(f);
             if (f.DirYn) OpenDir(full);

@@ -45,7 +45,8 @@ namespace MelvaZo.Tests
                 AppFixture.Call(f, "exGrid1_ColumnHeaderMouseClick", f.exGrid1, new DataGridViewCellMouseEventArgs(f.exGrid1.Columns["Col_CreationDate"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(SortOrder.None, f.exGrid1.Columns["Col_CreationDate"].HeaderCell.SortGlyphDirection);
 
-                AppFixture.Call(f, "exGrid1_CellDoubleClick", f.exGrid1, new DataGridViewCellEventArgs(nameCol, 0));
+                // a double click on the row's header opens it too
+                AppFixture.Call(f, "exGrid1_CellDoubleClick", f.exGrid1, new DataGridViewCellEventArgs(-1, 0));
                 Assert.Equal(Path.Combine(dir, "sub") + Path.DirectorySeparatorChar, GlobalClass.Main_Current_DirPath);
                 Assert.Equal(1, f.exGrid1.RowCount);
                 Assert.Equal("c.txt", Cell(f, 0, "Col_OldFileName"));
