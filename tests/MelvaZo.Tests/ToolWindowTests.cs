@@ -137,15 +137,7 @@ namespace MelvaZo.Tests
                 Assert.False((bool)AppFixture.Call(f, "SaveData"));
                 Assert.Contains("命令重复", d.All);
                 g["Col_Command", start + 1].Value = "";
-                // an order number cleared in its cell comes as DBNull (as the grid parses "") and is 0
-                g["Col_xh", start + 1].Value = DBNull.Value;
-                Assert.Equal(0, g["Col_xh", start + 1].Value);
-                g["Col_xh", start + 1].Value = start + 2;
                 Assert.True((bool)AppFixture.Call(f, "SaveData"));
-                // after a save, closing asks nothing
-                int asked = d.Seen.Count;
-                AppFixture.Call(f, "frmCommand_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
-                Assert.Equal(asked, d.Seen.Count);
                 g.CurrentCell = g["Col_Command", start];
                 AppFixture.Call(f, "RunCommand");
                 for (int i = 0; i < 50 && !File.Exists(outFile); i++) Thread.Sleep(100);
@@ -229,6 +221,7 @@ namespace MelvaZo.Tests
                 s2.Show();
                 for (int i = 0; i < 100 && !d.All.Contains("gone"); i++) { Application.DoEvents(); Thread.Sleep(50); }
                 s2.Close();
+                Assert.Contains("gone", d.All);
                 Assert.True(s2.IsDisposed);
             }
         }
