@@ -610,7 +610,7 @@ namespace MelvaZo
 
                 }
                 // A destination inside the source would be copied into itself again and again.
-                if (destFolder.StartsWith(sourceFolder))
+                if (destFolder.StartsWith(sourceFolder, StringComparison.Ordinal))
                 {
                     errColl.Add("不能将文件夹 " + sourceFolder + " 复制到它自己的子文件夹中!");
                     return 0;
@@ -845,7 +845,8 @@ namespace MelvaZo
                     }
                     // A name that differs only in letter case finds the entry itself where the file
                     // system ignores case; only another entry (another file id) is a clash.
-                    if (Exists && string.Equals(s1, oldPath, StringComparison.OrdinalIgnoreCase))
+                    bool caseOnlyYn = string.Equals(s1, oldPath, StringComparison.OrdinalIgnoreCase);
+                    if (Exists && caseOnlyYn)
                     {
                         MyFileInfoClass a = new MyFileInfoClass(), b = new MyFileInfoClass();
                         Exists = !(Win32.GetFileInformation(s1, ref a) && Win32.GetFileInformation(oldPath, ref b) && a.id == b.id);
@@ -865,7 +866,7 @@ namespace MelvaZo
                                 // differs only in letter case, so that rename goes through a free
                                 // temporary name.
                                 string fromPath = oldPath;
-                                if (string.Equals(oldPath, s1, StringComparison.OrdinalIgnoreCase))
+                                if (caseOnlyYn)
                                 {
                                     fromPath = oldPath + "." + Guid.NewGuid().ToString("N");
                                     Directory.Move(oldPath, fromPath);
