@@ -76,7 +76,7 @@ namespace MelvaZo
     #endregion
 
 
-    #region  2.11.2 自定义过滤规则 LogicFilter
+    #region 自定义过滤规则 LogicFilter
     /// <summary>
     /// 数据包含的方式
     /// </summary>
