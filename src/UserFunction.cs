@@ -27,7 +27,7 @@ namespace MelvaZo
         public static int CentiInchesToPiexls(int m)
         {
             // Hundredths of an inch to pixels at 96 DPI. For example, 150 gives 144.
-            float px = m * 96f / 100f;
+            float px = m * _InchesToPiexls / 100f;
 
             int p1 = (int)Math.Round(px, 0, MidpointRounding.AwayFromZero);
             return p1;
@@ -65,7 +65,7 @@ namespace MelvaZo
         public static int mmToPiexls(int mm)
         {
             //1像素=0.0254/96m
-            float px = mm * 96 / 25.4f;
+            float px = mm * _InchesToPiexls / 25.4f;
             int p1 = (int)Math.Round(px, MidpointRounding.AwayFromZero);
             return p1;
         }
