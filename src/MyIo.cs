@@ -334,9 +334,9 @@ namespace MelvaZo
                 // FileDrop lets Explorer and other programs paste the same file list.
                 IDataObject data = new DataObject(DataFormats.FileDrop, files);
                 MemoryStream memo = new MemoryStream(4);
-                // The 4-byte little-endian DropEffect value: 2 (Move) marks a cut, 5 (Copy | Link)
-                // a copy. GetClipBoardFileCut reads the first byte back.
-                byte[] bytes = new byte[] { (byte)(cutYn ? 2 : 5), 0, 0, 0 };
+                // The 4-byte little-endian DropEffect value: Move marks a cut, Copy | Link a copy.
+                // GetClipBoardFileCut reads the first byte back.
+                byte[] bytes = new byte[] { (byte)(cutYn ? DragDropEffects.Move : DragDropEffects.Copy | DragDropEffects.Link), 0, 0, 0 };
                 memo.Write(bytes, 0, bytes.Length);
                 memo.Position = 0;
                 data.SetData("Preferred DropEffect", memo);
