@@ -1123,14 +1123,14 @@ namespace MelvaZo
             try
             {
                 EncoderParameter p;
-                EncoderParameters prames = new EncoderParameters(1);
+                EncoderParameters encoderParams = new EncoderParameters(1);
                 // Quality is mainly used by the JPEG encoder.
                 p = new EncoderParameter(Encoder.Quality, QualityNum);//0-100的int长整型值，值越大压缩率越低，质量越好
-                prames.Param[0] = p;
+                encoderParams.Param[0] = p;
                 // Null if no encoder matches; Save then fails into the catch.
-                ImageCodecInfo jpigCodec = GetEncoder(ImageType);//获取对应格式的Codecinfo
+                ImageCodecInfo imageCodec = GetEncoder(ImageType);//获取对应格式的Codecinfo
                 Console.WriteLine("ImageFormat:{0}", ImageType);
-                imgResult.Save(Path, jpigCodec, prames);
+                imgResult.Save(Path, imageCodec, encoderParams);
             }
             catch (System.Exception ex)
             {

@@ -1062,34 +1062,34 @@ namespace MelvaZo
         /// </summary>
         public List<FileSizeColor> Style_GetSizeColor()
         {
-            List<FileSizeColor> extLst = new List<FileSizeColor>();
+            List<FileSizeColor> sizeLst = new List<FileSizeColor>();
             XElement ef = StyleXml.Element("FileSizeColor");
-            FileSizeColor ec;
+            FileSizeColor sc;
             foreach (XElement e in ef.Elements())
             {
-                ec = new FileSizeColor(
+                sc = new FileSizeColor(
                     Convert.ToInt32(e.Element("n").GetElementValue()),
                     Convert.ToInt32(e.Element("x").GetElementValue()),
                     Convert.ToInt32(e.Element("c").GetElementValue())
                     );
-                extLst.Add(ec);
+                sizeLst.Add(sc);
             }
-            return extLst;
+            return sizeLst;
         }
         public void StyleSizeColor_Save(List<FileSizeColor> SizeColorLst)
         {
             XElement ef = StyleXml.Element("FileSizeColor");
             ef.RemoveAll();
             XElement  v;
-            foreach (FileSizeColor ec in SizeColorLst)
+            foreach (FileSizeColor sc in SizeColorLst)
             {
                 // Size ranges whose maximum is below the minimum are dropped when saving.
-                if (ec.MaxSize >= ec.MinSize)
+                if (sc.MaxSize >= sc.MinSize)
                 {
                     v = new XElement("v",
-                    new XElement("n", ec.MinSize),
-                    new XElement("x", ec.MaxSize),
-                    new XElement("c", ec.ColorNum.ToString())
+                    new XElement("n", sc.MinSize),
+                    new XElement("x", sc.MaxSize),
+                    new XElement("c", sc.ColorNum.ToString())
                     );
                     ef.Add(v);
                 }
