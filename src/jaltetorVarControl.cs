@@ -180,7 +180,7 @@ namespace MelvaZo
                              // After a leading 0 the month can be 01–09, so only 0 is refused;
                              // after 1 only 10–12 are allowed. This reads the character at index
                              // 4, so it assumes at least five characters are already typed.
-                             if (this.Text.Substring(4,1).ToString()=="0")
+                             if (this.Text.Substring(4,1)=="0")
                              {
                                  if (e.KeyChar == '0')
                                  {
@@ -285,7 +285,7 @@ namespace MelvaZo
                      break;
                  case 6:
                      // Index 6 is the second month digit: 01–09 after a 0, 10–12 after a 1.
-                     if (this.Text.Substring(5, 1).ToString() == "0")
+                     if (this.Text.Substring(5, 1) == "0")
                      {
                          if (e.KeyChar == '0')
                              e.Handled = true;

@@ -653,12 +653,12 @@ namespace MelvaZo
             {
                 childEl = FileTag_GetChildElement(info.ChildLst);
                 
-                tempEl = new XElement(new XElement("v",
+                tempEl = new XElement("v",
                     new XElement("n", info.Name),
                     new XElement("t", info.DataValue),
                     new XElement("i", info.tagId.ToString()),
                     childEl
-                    ));
+                    );
                 tagel.Add(tempEl);
             }
             SaveXml(el, DefineClass.xml_FileTagFileName);
@@ -685,16 +685,16 @@ namespace MelvaZo
             if (infoLst != null && infoLst.Count > 0)
             {
                 XElement tempEl, childEl;
-                XElement el = new XElement(new XElement("d"));
+                XElement el = new XElement("d");
                 foreach (TagInfoClass info in infoLst)
                 {
                     childEl = FileTag_GetChildElement(info.ChildLst);
-                    tempEl = new XElement(new XElement("v",
+                    tempEl = new XElement("v",
                        new XElement("n", info.Name),
                        new XElement("t", info.DataValue),
                        new XElement("i", info.tagId.ToString()),
                        childEl
-                       ));
+                       );
                     el.Add(tempEl);
                 }
                 return el;
