@@ -222,9 +222,9 @@ namespace MelvaZo
             }
             else if (Directory.Exists(theNewPath))
             {//检查文件夹是否存在
-                var CKiD = from a in GlobalClass.FavoritesLst where a.Path == theNewPath select a;
+                var samePathFavorites = from a in GlobalClass.FavoritesLst where a.Path == theNewPath select a;
                 // The duplicate check here is case sensitive, unlike AddPathFavorites.
-                if (CKiD.Count() == 0)
+                if (samePathFavorites.Count() == 0)
                 {//检查需要的路径是否已存
                     vR = true;
                     XElement el = SetXml.Element("PathFavorites");
