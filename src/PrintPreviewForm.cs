@@ -234,17 +234,17 @@ namespace MelvaZo
 		{
 			foreach (Object o in this.Bl_ToolStripComboBox.Items)
 			{
-				string num = o.ToString();
-				num = num.Replace("%", "");
+				string percentText = o.ToString();
+				percentText = percentText.Replace("%", "");
 
-				float num1;
+				float zoom;
 				// A failed parse leaves 0, which never matches. The exact float comparison works
 				// because 75 / 100f equals the initial 0.75f. Selecting the matching item raises
 				// SelectedIndexChanged with the same zoom, so the setter does not lay out again.
-				float.TryParse(num, out num1);
-				num1 = num1 / 100f;
+				float.TryParse(percentText, out zoom);
+				zoom = zoom / 100f;
 
-				if (num1 == this._viewSizeBl)
+				if (zoom == this._viewSizeBl)
 				{
 					this.Bl_ToolStripComboBox.SelectedItem = o;
 					break;
@@ -512,16 +512,16 @@ namespace MelvaZo
 
 		private void Bl_ToolStripComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			var num = this.Bl_ToolStripComboBox.Text.Replace("%", "");
+			var percentText = this.Bl_ToolStripComboBox.Text.Replace("%", "");
 
-			float num1;
-			float.TryParse(num, out num1);
+			float percent;
+			float.TryParse(percentText, out percent);
 
 			// The combo box text is a percentage. All the listed items, from 25 to 200, pass this
 			// range.
-			if (num1 > 0.2 && num1 < 300)
+			if (percent > 0.2 && percent < 300)
 			{
-				this.ViewSizeBl = num1 / 100;
+				this.ViewSizeBl = percent / 100;
 			}
 		}
 

@@ -96,29 +96,29 @@ namespace MelvaZo
                 // Sorted, so the same scan always lists entries in the same order.
                 dirs.Sort(MySortClass.CompareMyDirInfo);
 
-                List<AdsFileStruct> aso;
+                List<AdsFileStruct> adsLst;
                 AdsFileInfoStruct ai;
                 // Within each directory, its subdirectories come first, then its files, and only
                 // then the contents of each subdirectory.
                 foreach (MyDirInfo dir1 in dirs)
                 {
                     // AdsIds is keyed by MFT record id; only entries present there are listed.
-                    if (AdsIds.TryGetValue(dir1.Id, out aso))
+                    if (AdsIds.TryGetValue(dir1.Id, out adsLst))
                     {
                         ai = new AdsFileInfoStruct();
                         ai.fln = dir1.DirInfo;
-                        ai.AdsDataLst = aso;
+                        ai.AdsDataLst = adsLst;
                         adsFiles.Add(ai);
                     }
                 }
 
                 foreach (MyFileInfoClass fileLn in currentDir.ChildFiles)
                 {
-                    if (AdsIds.TryGetValue(fileLn.id, out aso))
+                    if (AdsIds.TryGetValue(fileLn.id, out adsLst))
                     {
                         ai = new AdsFileInfoStruct();
                         ai.fln = fileLn;
-                        ai.AdsDataLst = aso;
+                        ai.AdsDataLst = adsLst;
                         adsFiles.Add(ai);
                     }
                 }
@@ -151,11 +151,11 @@ namespace MelvaZo
             {
                 // The stream's recorded Size is passed with the run list; the cast keeps only an
                 // int.
-                int diskStart = (int)adsFiles[currentIndex].AdsDataLst[rowIndex].Size;
+                int dataSize = (int)adsFiles[currentIndex].AdsDataLst[rowIndex].Size;
                 MftDataRead mdr = new MftDataRead();
                 if (mdr.OpenDisk(new DriveInfo(GlobalClass.Main_CurrentDriveLetter)))
                 {
-                    MemoryStream ms = mdr.ByteDataToMemory(dso, diskStart);
+                    MemoryStream ms = mdr.ByteDataToMemory(dso, dataSize);
                     // When the disk opens, bytes read through the runs replace the inline Data;
                     // otherwise the inline Data, which may be null, is shown.
                     data = ms.ToArray();
@@ -202,9 +202,9 @@ namespace MelvaZo
                     // ShowAdsData has run for a row.
                     int rowIndex = exGrid_Ads.CurrentCell.RowIndex;
                     List<DataSizeOffset> lst = adsFiles[currentIndex].AdsDataLst[rowIndex].dsoLst;
-                    int diskStart = (int)adsFiles[currentIndex].AdsDataLst[rowIndex].Size;
+                    int dataSize = (int)adsFiles[currentIndex].AdsDataLst[rowIndex].Size;
 
-                    if (mdr.SaveDataToFile(lst, diskStart, flnNamestring))
+                    if (mdr.SaveDataToFile(lst, dataSize, flnNamestring))
                     {
                         if (MessageBox.Show("保存成功，是否转到保存目录!", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         {

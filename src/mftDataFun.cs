@@ -402,7 +402,7 @@ namespace MelvaZo
             if (fileNameIds == null)
                 return 0;
 
-            int searchIdx = 0;
+            int matchCount = 0;
             int _tmpId;
             foreach (MyFileInfoClass item in FileLst)
             {
@@ -411,10 +411,10 @@ namespace MelvaZo
                 if (fileNameIds.TryGetValue(item.FileName, out _tmpId))
                 {
                     item.id = _tmpId;
-                    searchIdx++;
+                    matchCount++;
                 }
             }
-            return searchIdx;
+            return matchCount;
         }
 
         public void AddDir(MyDirInfo theDir, MyDirInfo parentDir)
@@ -539,11 +539,11 @@ namespace MelvaZo
             int mid = (min + max) / 2;//计算中间数的下标
 
             //当目标和中间数相等的情况返回中间数的下标
-            if (Convert.ToInt32(arr[mid]) == num)
+            if (arr[mid] == num)
                 return mid;
 
             //如果目标在右边
-            if (Convert.ToInt32(arr[mid]) < num)
+            if (arr[mid] < num)
                 return TwoSelect(mid + 1, max, num, arr);
             else
                 return TwoSelect(min, mid, num, arr);
