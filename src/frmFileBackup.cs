@@ -96,7 +96,7 @@ namespace MelvaZo
             this.GetCreateDateFilter();
             // Must run after the four Get*Filter calls, because it reads the flags they set. It is
             // true when any one filter is active.
-            this.filter.OtherFilerYn = ((((this.filter.extFilter.Length > 0) || this.filter.TypeFilterYn) || this.filter.SizeFilterYn) || this.filter.ModiDateFilterYn) || this.filter.CreateDateFilterYn;
+            this.filter.OtherFilerYn = this.filter.extFilter.Length > 0 || this.filter.TypeFilterYn || this.filter.SizeFilterYn || this.filter.ModiDateFilterYn || this.filter.CreateDateFilterYn;
             return true;
         }
 
@@ -190,14 +190,13 @@ namespace MelvaZo
             this.filter.CreateDateFilterYn = this.CreateDate_checkBox.Checked;
             if (this.CreateDate_checkBox.Checked)
             {
-                DateTime time = this.MaxCreate_dateTimePicker.Value;
-                if (time.Date >= this.MinCreate_dateTimePicker.Value.Date)
+                if (this.MaxCreate_dateTimePicker.Value.Date >= this.MinCreate_dateTimePicker.Value.Date)
                 {
                     this.filter.CreateDate_Min = this.MinCreate_dateTimePicker.Value.Date;
                     // Sets the upper bound to 23:59:59 on the last chosen day, so that whole day
                     // is included. For example, a max date of the 5th becomes the 5th at 23:59:59,
                     // while the min stays at midnight of its day.
-                    TimeSpan span = new TimeSpan(0x17, 0x3b, 0x3b);
+                    TimeSpan span = new TimeSpan(23, 59, 59);
                     this.filter.CreateDate_Max = this.MaxCreate_dateTimePicker.Value.Date.Add(span);
                 }
                 else
@@ -220,19 +219,19 @@ namespace MelvaZo
                 // 1,047,527,424 bytes.
                 if (this.UnitMin_comboBox.SelectedIndex == 1)
                 {
-                    minSize *= (long) 0x400L;
+                    minSize *= 1024;
                 }
                 if (this.UnitMin_comboBox.SelectedIndex == 2)
                 {
-                    minSize *= (long) 0x100000L;
+                    minSize *= 1048576;
                 }
                 if (this.UnitMax_comboBox.SelectedIndex == 1)
                 {
-                    maxSize *= (long) 0x400L;
+                    maxSize *= 1024;
                 }
                 if (this.UnitMax_comboBox.SelectedIndex == 2)
                 {
-                    maxSize *= (long) 0x100000L;
+                    maxSize *= 1048576;
                 }
                 // The comparison happens after conversion, so a min of 1 MB and a max of 500 KB
                 // counts as reversed and turns the size filter off without any message.
@@ -255,12 +254,11 @@ namespace MelvaZo
             this.filter.ModiDateFilterYn = this.ModiDate_checkBox.Checked;
             if (this.ModiDate_checkBox.Checked)
             {
-                DateTime time = this.MaxModi_dateTimePicker.Value;
-                if (time.Date >= this.MInModi_dateTimePicker.Value.Date)
+                if (this.MaxModi_dateTimePicker.Value.Date >= this.MInModi_dateTimePicker.Value.Date)
                 {
                     this.filter.ModiDate_Min = this.MInModi_dateTimePicker.Value.Date;
                     // Same inclusive end-of-day bound as the creation-date filter.
-                    TimeSpan span = new TimeSpan(0x17, 0x3b, 0x3b);
+                    TimeSpan span = new TimeSpan(23, 59, 59);
                     this.filter.ModiDate_Max = this.MaxModi_dateTimePicker.Value.Date.Add(span);
                 }
                 else
@@ -361,43 +359,43 @@ namespace MelvaZo
             this.groupBox1.Controls.Add(this.Source_button);
             this.groupBox1.Location = new Point(7, 0);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x1a1, 80);
+            this.groupBox1.Size = new Size(417, 80);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            this.DestDir_textBox.Location = new Point(0x52, 0x2d);
+            this.DestDir_textBox.Location = new Point(82, 45);
             this.DestDir_textBox.Name = "DestDir_textBox";
-            this.DestDir_textBox.Size = new Size(0x149, 0x15);
+            this.DestDir_textBox.Size = new Size(329, 21);
             this.DestDir_textBox.TabIndex = 3;
-            this.Dest_button.Location = new Point(6, 0x2c);
+            this.Dest_button.Location = new Point(6, 44);
             this.Dest_button.Name = "Dest_button";
-            this.Dest_button.Size = new Size(0x40, 0x15);
+            this.Dest_button.Size = new Size(64, 21);
             this.Dest_button.TabIndex = 2;
             this.Dest_button.Text = "目标目录";
             this.Dest_button.UseVisualStyleBackColor = true;
             this.Dest_button.Click += new EventHandler(this.Dest_button_Click);
-            this.SourceDir_textBox.Location = new Point(0x52, 0x11);
+            this.SourceDir_textBox.Location = new Point(82, 17);
             this.SourceDir_textBox.Name = "SourceDir_textBox";
-            this.SourceDir_textBox.Size = new Size(0x149, 0x15);
+            this.SourceDir_textBox.Size = new Size(329, 21);
             this.SourceDir_textBox.TabIndex = 1;
-            this.Source_button.Location = new Point(4, 0x11);
+            this.Source_button.Location = new Point(4, 17);
             this.Source_button.Name = "Source_button";
-            this.Source_button.Size = new Size(0x40, 0x15);
+            this.Source_button.Size = new Size(64, 21);
             this.Source_button.TabIndex = 0;
             this.Source_button.Text = "源目录";
             this.Source_button.UseVisualStyleBackColor = true;
             this.Source_button.Click += new EventHandler(this.Source_button_Click);
             this.groupBox2.Controls.Add(this.SameSize_checkBox);
             this.groupBox2.Controls.Add(this.OverWrite_checkBox);
-            this.groupBox2.Location = new Point(7, 0x57);
+            this.groupBox2.Location = new Point(7, 87);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(0xfb, 0x2b);
+            this.groupBox2.Size = new Size(251, 43);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "选项";
             this.SameSize_checkBox.AutoSize = true;
             this.SameSize_checkBox.Location = new Point(6, 20);
             this.SameSize_checkBox.Name = "SameSize_checkBox";
-            this.SameSize_checkBox.Size = new Size(120, 0x10);
+            this.SameSize_checkBox.Size = new Size(120, 16);
             this.SameSize_checkBox.TabIndex = 0;
             this.SameSize_checkBox.Text = "文件大小不同覆盖";
             this.toolTip1.SetToolTip(this.SameSize_checkBox, "打勾后,源文件与目标文件大小不同则用源文件覆盖目标文件,否则仅覆盖日期较新的源文件");
@@ -405,7 +403,7 @@ namespace MelvaZo
             this.OverWrite_checkBox.AutoSize = true;
             this.OverWrite_checkBox.Location = new Point(150, 20);
             this.OverWrite_checkBox.Name = "OverWrite_checkBox";
-            this.OverWrite_checkBox.Size = new Size(0x60, 0x10);
+            this.OverWrite_checkBox.Size = new Size(96, 16);
             this.OverWrite_checkBox.TabIndex = 1;
             this.OverWrite_checkBox.Text = "文件覆盖提示";
             this.toolTip1.SetToolTip(this.OverWrite_checkBox, "文件被覆盖时是否提示");
@@ -414,33 +412,33 @@ namespace MelvaZo
             this.FileTypeLabel.AutoSize = true;
             this.FileTypeLabel.Cursor = Cursors.Arrow;
             this.FileTypeLabel.FlatStyle = FlatStyle.Flat;
-            this.FileTypeLabel.Location = new Point(0x15a, 0x1e);
+            this.FileTypeLabel.Location = new Point(346, 30);
             this.FileTypeLabel.Name = "FileTypeLabel";
-            this.FileTypeLabel.Size = new Size(0x35, 12);
-            this.FileTypeLabel.TabIndex = 0x20;
+            this.FileTypeLabel.Size = new Size(53, 12);
+            this.FileTypeLabel.TabIndex = 32;
             this.FileTypeLabel.Text = "文件类型";
             this.toolTip1.SetToolTip(this.FileTypeLabel, "点击编辑常用文件类型");
             this.Ext_label.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.Ext_label.AutoSize = true;
             this.Ext_label.Cursor = Cursors.Arrow;
             this.Ext_label.FlatStyle = FlatStyle.Flat;
-            this.Ext_label.Location = new Point(350, 0x92);
+            this.Ext_label.Location = new Point(350, 146);
             this.Ext_label.Name = "Ext_label";
-            this.Ext_label.Size = new Size(0x29, 12);
+            this.Ext_label.Size = new Size(41, 12);
             this.Ext_label.TabIndex = 30;
             this.Ext_label.Text = "扩展名";
             this.toolTip1.SetToolTip(this.Ext_label, "点击编辑常用扩展名");
             this.Ext_label.Click += new EventHandler(this.Ext_label_Click);
             this.ExtFilter_ComboBox.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.ExtFilter_ComboBox.FormattingEnabled = true;
-            this.ExtFilter_ComboBox.Location = new Point(0x13c, 0xa7);
+            this.ExtFilter_ComboBox.Location = new Point(316, 167);
             this.ExtFilter_ComboBox.Name = "ExtFilter_ComboBox";
-            this.ExtFilter_ComboBox.Size = new Size(0x6a, 20);
-            this.ExtFilter_ComboBox.TabIndex = 0x1f;
+            this.ExtFilter_ComboBox.Size = new Size(106, 20);
+            this.ExtFilter_ComboBox.TabIndex = 31;
             this.toolTip1.SetToolTip(this.ExtFilter_ComboBox, "筛选扩展名");
-            this.DeleteMoreFile_button.Location = new Point(0x108, 100);
+            this.DeleteMoreFile_button.Location = new Point(264, 100);
             this.DeleteMoreFile_button.Name = "DeleteMoreFile_button";
-            this.DeleteMoreFile_button.Size = new Size(160, 0x1c);
+            this.DeleteMoreFile_button.Size = new Size(160, 28);
             this.DeleteMoreFile_button.TabIndex = 5;
             this.DeleteMoreFile_button.Text = "删除目标目录下多出的文件";
             this.toolTip1.SetToolTip(this.DeleteMoreFile_button, "删除目标目录比源目录多出的文件，保证与源目录文件一致，请慎用！");
@@ -456,24 +454,24 @@ namespace MelvaZo
             this.groupBox3.Controls.Add(this.ModiDate_groupBox);
             this.groupBox3.Controls.Add(this.FileSize_checkBox);
             this.groupBox3.Controls.Add(this.FileSize_groupBox);
-            this.groupBox3.Location = new Point(7, 0x92);
+            this.groupBox3.Location = new Point(7, 146);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new Size(0x1ac, 0xcf);
+            this.groupBox3.Size = new Size(428, 207);
             this.groupBox3.TabIndex = 2;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "筛选";
             this.FileType_ComboBox.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.FileType_ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.FileType_ComboBox.FormattingEnabled = true;
-            this.FileType_ComboBox.Location = new Point(0x13c, 50);
+            this.FileType_ComboBox.Location = new Point(316, 50);
             this.FileType_ComboBox.Name = "FileType_ComboBox";
-            this.FileType_ComboBox.Size = new Size(0x6a, 20);
-            this.FileType_ComboBox.TabIndex = 0x1d;
+            this.FileType_ComboBox.Size = new Size(106, 20);
+            this.FileType_ComboBox.TabIndex = 29;
             this.CreateDate_checkBox.AutoSize = true;
-            this.CreateDate_checkBox.Location = new Point(5, 0x8d);
+            this.CreateDate_checkBox.Location = new Point(5, 141);
             this.CreateDate_checkBox.Name = "CreateDate_checkBox";
-            this.CreateDate_checkBox.Size = new Size(0x48, 0x10);
-            this.CreateDate_checkBox.TabIndex = 0x13;
+            this.CreateDate_checkBox.Size = new Size(72, 16);
+            this.CreateDate_checkBox.TabIndex = 19;
             this.CreateDate_checkBox.Text = "创建日期";
             this.CreateDate_checkBox.UseVisualStyleBackColor = true;
             this.CreateDate_checkBox.CheckedChanged += new EventHandler(this.CreateDate_checkBox_CheckedChanged);
@@ -481,30 +479,30 @@ namespace MelvaZo
             this.CreateDate_groupBox.Controls.Add(this.MinCreate_dateTimePicker);
             this.CreateDate_groupBox.Controls.Add(this.label3);
             this.CreateDate_groupBox.Enabled = false;
-            this.CreateDate_groupBox.Location = new Point(5, 0x92);
+            this.CreateDate_groupBox.Location = new Point(5, 146);
             this.CreateDate_groupBox.Name = "CreateDate_groupBox";
-            this.CreateDate_groupBox.Size = new Size(0x12b, 50);
-            this.CreateDate_groupBox.TabIndex = 0x12;
+            this.CreateDate_groupBox.Size = new Size(299, 50);
+            this.CreateDate_groupBox.TabIndex = 18;
             this.CreateDate_groupBox.TabStop = false;
             this.MaxCreate_dateTimePicker.Location = new Point(160, 20);
             this.MaxCreate_dateTimePicker.Name = "MaxCreate_dateTimePicker";
-            this.MaxCreate_dateTimePicker.Size = new Size(0x7b, 0x15);
+            this.MaxCreate_dateTimePicker.Size = new Size(123, 21);
             this.MaxCreate_dateTimePicker.TabIndex = 15;
             this.MinCreate_dateTimePicker.Location = new Point(7, 20);
             this.MinCreate_dateTimePicker.Name = "MinCreate_dateTimePicker";
-            this.MinCreate_dateTimePicker.Size = new Size(0x7b, 0x15);
+            this.MinCreate_dateTimePicker.Size = new Size(123, 21);
             this.MinCreate_dateTimePicker.TabIndex = 14;
             this.label3.AutoSize = true;
-            this.label3.Location = new Point(0x89, 0x1a);
+            this.label3.Location = new Point(137, 26);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x11, 12);
+            this.label3.Size = new Size(17, 12);
             this.label3.TabIndex = 13;
             this.label3.Text = "到";
             this.ModiDate_checkBox.AutoSize = true;
-            this.ModiDate_checkBox.Location = new Point(6, 0x4c);
+            this.ModiDate_checkBox.Location = new Point(6, 76);
             this.ModiDate_checkBox.Name = "ModiDate_checkBox";
-            this.ModiDate_checkBox.Size = new Size(0x48, 0x10);
-            this.ModiDate_checkBox.TabIndex = 0x11;
+            this.ModiDate_checkBox.Size = new Size(72, 16);
+            this.ModiDate_checkBox.TabIndex = 17;
             this.ModiDate_checkBox.Text = "修改日期";
             this.ModiDate_checkBox.UseVisualStyleBackColor = true;
             this.ModiDate_checkBox.CheckedChanged += new EventHandler(this.ModiDate_checkBox_CheckedChanged);
@@ -512,29 +510,29 @@ namespace MelvaZo
             this.ModiDate_groupBox.Controls.Add(this.MInModi_dateTimePicker);
             this.ModiDate_groupBox.Controls.Add(this.label2);
             this.ModiDate_groupBox.Enabled = false;
-            this.ModiDate_groupBox.Location = new Point(6, 0x51);
+            this.ModiDate_groupBox.Location = new Point(6, 81);
             this.ModiDate_groupBox.Name = "ModiDate_groupBox";
-            this.ModiDate_groupBox.Size = new Size(0x12b, 50);
-            this.ModiDate_groupBox.TabIndex = 0x10;
+            this.ModiDate_groupBox.Size = new Size(299, 50);
+            this.ModiDate_groupBox.TabIndex = 16;
             this.ModiDate_groupBox.TabStop = false;
-            this.MaxModi_dateTimePicker.Location = new Point(160, 0x18);
+            this.MaxModi_dateTimePicker.Location = new Point(160, 24);
             this.MaxModi_dateTimePicker.Name = "MaxModi_dateTimePicker";
-            this.MaxModi_dateTimePicker.Size = new Size(0x7b, 0x15);
+            this.MaxModi_dateTimePicker.Size = new Size(123, 21);
             this.MaxModi_dateTimePicker.TabIndex = 12;
-            this.MInModi_dateTimePicker.Location = new Point(7, 0x18);
+            this.MInModi_dateTimePicker.Location = new Point(7, 24);
             this.MInModi_dateTimePicker.Name = "MInModi_dateTimePicker";
-            this.MInModi_dateTimePicker.Size = new Size(0x7b, 0x15);
+            this.MInModi_dateTimePicker.Size = new Size(123, 21);
             this.MInModi_dateTimePicker.TabIndex = 11;
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x89, 30);
+            this.label2.Location = new Point(137, 30);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x11, 12);
+            this.label2.Size = new Size(17, 12);
             this.label2.TabIndex = 10;
             this.label2.Text = "到";
             this.FileSize_checkBox.AutoSize = true;
             this.FileSize_checkBox.Location = new Point(5, 15);
             this.FileSize_checkBox.Name = "FileSize_checkBox";
-            this.FileSize_checkBox.Size = new Size(0x48, 0x10);
+            this.FileSize_checkBox.Size = new Size(72, 16);
             this.FileSize_checkBox.TabIndex = 15;
             this.FileSize_checkBox.Text = "文件大小";
             this.FileSize_checkBox.UseVisualStyleBackColor = true;
@@ -547,60 +545,56 @@ namespace MelvaZo
             this.FileSize_groupBox.Enabled = false;
             this.FileSize_groupBox.Location = new Point(6, 20);
             this.FileSize_groupBox.Name = "FileSize_groupBox";
-            this.FileSize_groupBox.Size = new Size(0x12b, 50);
+            this.FileSize_groupBox.Size = new Size(299, 50);
             this.FileSize_groupBox.TabIndex = 14;
             this.FileSize_groupBox.TabStop = false;
             this.UnitMin_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.UnitMin_comboBox.FormattingEnabled = true;
             this.UnitMin_comboBox.Items.AddRange(new object[] { "Bytes", "KB", "MB" });
-            this.UnitMin_comboBox.Location = new Point(0x5e, 20);
+            this.UnitMin_comboBox.Location = new Point(94, 20);
             this.UnitMin_comboBox.Name = "UnitMin_comboBox";
             this.UnitMin_comboBox.Size = new Size(40, 20);
             this.UnitMin_comboBox.TabIndex = 13;
             this.MaxSize_numericUpDown.Location = new Point(160, 20);
-            int[] bits = new int[4];
-            bits[0] = 0x1869f;
-            this.MaxSize_numericUpDown.Maximum = new decimal(bits);
+            this.MaxSize_numericUpDown.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
             this.MaxSize_numericUpDown.Name = "MaxSize_numericUpDown";
-            this.MaxSize_numericUpDown.Size = new Size(0x55, 0x15);
+            this.MaxSize_numericUpDown.Size = new Size(85, 21);
             this.MaxSize_numericUpDown.TabIndex = 12;
             this.MinSize_numericUpDown.Location = new Point(7, 20);
-            bits = new int[4];
-            bits[0] = 0x1869f;
-            this.MinSize_numericUpDown.Maximum = new decimal(bits);
+            this.MinSize_numericUpDown.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
             this.MinSize_numericUpDown.Name = "MinSize_numericUpDown";
-            this.MinSize_numericUpDown.Size = new Size(0x55, 0x15);
+            this.MinSize_numericUpDown.Size = new Size(85, 21);
             this.MinSize_numericUpDown.TabIndex = 11;
             this.UnitMax_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.UnitMax_comboBox.FormattingEnabled = true;
             this.UnitMax_comboBox.Items.AddRange(new object[] { "Bytes", "KB", "MB" });
-            this.UnitMax_comboBox.Location = new Point(0xf6, 0x13);
+            this.UnitMax_comboBox.Location = new Point(246, 19);
             this.UnitMax_comboBox.Name = "UnitMax_comboBox";
             this.UnitMax_comboBox.Size = new Size(40, 20);
             this.UnitMax_comboBox.TabIndex = 8;
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x89, 0x17);
+            this.label1.Location = new Point(137, 23);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x11, 12);
+            this.label1.Size = new Size(17, 12);
             this.label1.TabIndex = 7;
             this.label1.Text = "到";
-            this.OK_button.Location = new Point(0xe2, 0x167);
+            this.OK_button.Location = new Point(226, 359);
             this.OK_button.Name = "OK_button";
-            this.OK_button.Size = new Size(0x4f, 0x1c);
+            this.OK_button.Size = new Size(79, 28);
             this.OK_button.TabIndex = 3;
             this.OK_button.Text = "开始备份(&O)";
             this.OK_button.UseVisualStyleBackColor = true;
             this.OK_button.Click += new EventHandler(this.OK_button_Click);
-            this.Exit_button.Location = new Point(350, 0x167);
+            this.Exit_button.Location = new Point(350, 359);
             this.Exit_button.Name = "Exit_button";
-            this.Exit_button.Size = new Size(0x4f, 0x1c);
+            this.Exit_button.Size = new Size(79, 28);
             this.Exit_button.TabIndex = 4;
             this.Exit_button.Text = "退出(&X)";
             this.Exit_button.UseVisualStyleBackColor = true;
             this.Exit_button.Click += new EventHandler(this.Exit_button_Click);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x1bd, 0x18d);
+            base.ClientSize = new Size(445, 397);
             base.Controls.Add(this.DeleteMoreFile_button);
             base.Controls.Add(this.Exit_button);
             base.Controls.Add(this.OK_button);
@@ -638,7 +632,7 @@ namespace MelvaZo
             // value.
             this.UnitMax_comboBox.SelectedIndex = 2;
             this.UnitMin_comboBox.SelectedIndex = 2;
-            this.MaxSize_numericUpDown.Value = 0x3e7;
+            this.MaxSize_numericUpDown.Value = 999;
         }
 
         private void ModiDate_checkBox_CheckedChanged(object sender, EventArgs e)
