@@ -430,7 +430,7 @@ namespace MelvaZo
 			this.Add_ToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 			this.Add_ToolStripButton.Font = new System.Drawing.Font("Wingdings", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
 			this.Add_ToolStripButton.ForeColor = System.Drawing.Color.Magenta;
-			this.Add_ToolStripButton.Image = ((System.Drawing.Image)(MelvaZo.Properties.Resources.add));
+			this.Add_ToolStripButton.Image = global::MelvaZo.Properties.Resources.add;
 			this.Add_ToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.Add_ToolStripButton.Name = "Add_ToolStripButton";
 			this.Add_ToolStripButton.Size = new System.Drawing.Size(30, 25);

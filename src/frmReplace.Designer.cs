@@ -618,7 +618,7 @@ namespace MelvaZo {
             //页面准备操作变量
             myRecord theFlags = new myRecord();
             //初始化变量
-            bool AllRange = this.Range_ToolStripComboBox.SelectedIndex == 0 ? true : false;
+            bool AllRange = this.Range_ToolStripComboBox.SelectedIndex == 0;
             theFlags.colName = ColNames[this.Cols_ToolStripComboBox.SelectedIndex];
             int StartNum = (int)numericUpDown_Start.Value;
             int EndNum = (int)numericUpDown_End.Value;
