@@ -84,7 +84,7 @@ namespace MelvaZo
             Value_TextBox.Name = "Value_TextBox";
             Value_TextBox.Size = new System.Drawing.Size(252, 21);
             Value_TextBox.TabIndex = 2;
-            Value_TextBox.KeyDown += new KeyEventHandler(this.Path_TextBox_KeyDown);
+            Value_TextBox.KeyDown += new KeyEventHandler(this.Value_TextBox_KeyDown);
             // 
             // OK_button
             // 
@@ -224,7 +224,7 @@ namespace MelvaZo
 			}
 		}
 
-		private void Path_TextBox_KeyDown(object sender, KeyEventArgs e)
+		private void Value_TextBox_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return)
 			{

@@ -238,10 +238,10 @@ namespace MelvaZo
                 thePath = thePath.Substring(0, thePath.Length - 1);
             }
             //取出父级路径
-            int Last_len = thePath.LastIndexOf(Path.DirectorySeparatorChar);
+            int lastIndex = thePath.LastIndexOf(Path.DirectorySeparatorChar);
             string result = "";
-            if (Last_len > 1)
-                result = thePath.Substring(0, Last_len);
+            if (lastIndex > 1)
+                result = thePath.Substring(0, lastIndex);
             return result;
         }
         //根据新路径,新建文件夹

@@ -57,14 +57,14 @@ namespace MelvaZo
         {
             if (InitYn == false)
             {
-                string month = "";
-                // Index 0 is the all-dates entry and leaves month empty; any other entry is passed
+                string dateName = "";
+                // Index 0 is the all-dates entry and leaves dateName empty; any other entry is passed
                 // as "D" followed by its text.
                 if (DateToolStripComboBox.SelectedIndex > 0)
                 {
-                    month = "D" + DateToolStripComboBox.Text;
+                    dateName = "D" + DateToolStripComboBox.Text;
                 }
-                rnInfos = GlobalClass.MainXml.GetRenameInfos(month);
+                rnInfos = GlobalClass.MainXml.GetRenameInfos(dateName);
 
                 // In virtual mode, RowCount drives CellValueNeeded, which reads rnInfos, so the
                 // list must be assigned first.

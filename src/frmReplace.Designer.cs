@@ -740,16 +740,16 @@ namespace MelvaZo {
         /// </summary>
         private string ReplaceXh(myRecord theFlags,string txtValue) {
             string rule, txt;
-            int iPos, iLen, iValue;
+            int iPos, iNum, iWidth;
             string val;
             foreach (string f in theFlags.XhFields) {
                 rule = f.Replace("{xh,", "");
                 rule = rule.Replace("}", "");
                 iPos = rule.IndexOf(',');
-                iLen = Convert.ToInt32(rule.Substring(0, iPos));
-                iValue = Convert.ToInt32(rule.Substring(iPos + 1));
-                iLen = theFlags.xh + iLen - 1;
-                val = iLen.ToString().PadLeft(iValue, '0');
+                iNum = Convert.ToInt32(rule.Substring(0, iPos));
+                iWidth = Convert.ToInt32(rule.Substring(iPos + 1));
+                iNum = theFlags.xh + iNum - 1;
+                val = iNum.ToString().PadLeft(iWidth, '0');
                 txtValue = txtValue.Replace(f, val);
             }
             return txtValue;
